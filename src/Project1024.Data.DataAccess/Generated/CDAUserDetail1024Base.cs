@@ -4,7 +4,6 @@ using Welravia.Library.Entities;
 using Welravia.Library.Utils;
 using Welravia.Web.Utils;
 using Project1024.Business.Entities;
-using Project1024.Business.Entities.Generated;
 using System;
 using System.Data;
 using System.Data.SqlClient;

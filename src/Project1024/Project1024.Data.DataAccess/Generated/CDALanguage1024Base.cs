@@ -6,7 +6,6 @@ using Welravia.Library.Utils;
 using Welravia.Library.Entities;
 using Project1024.Business.Entities;
 using Base.Business.Entities;
-using Base.Business.Entities.Generated;
 using Base.Data.DataAccess;
 
 namespace Project1024.Data.DataAccess.Generated

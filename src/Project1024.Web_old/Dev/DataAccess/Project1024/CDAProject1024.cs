@@ -4,7 +4,6 @@ using Welravia.Web.Utils;
 using System.Data.SqlClient;	
 using Project1024.Business.Entities;
 using Base.Data.DataAccess;
-using Base.Data.DataAccess.Generated;
 
 namespace Project1024.Data.DataAccess
 {
