@@ -15,7 +15,8 @@
 --   ties go by the key.
 -- - PageSize or PageNum 0: all rows; else page PageNum counted from 1. NumItems: all matching rows before paging.
 -- - TopNum 0: all rows.
--- - Keyword is the LIKE pattern of CUtils.ParseSQLSearchText, matched against the table's text columns.
+-- - Keyword is the LIKE pattern of CUtils.ParseSQLSearchText, matched against the view's text columns:
+--   the table's own and its lookup names (*_ID_Name).
 -- - Each table's query is its gsp_..._GetSearchByForeignKey; GetByForeignKey (no keyword), GetSearch,
 --   GetSearchTop and GetAll (no filter, by the key) call it.
 -- - Inside a MariaDB procedure a parameter hides the column of the same name: columns go with a table alias.
@@ -31,15 +32,17 @@ CREATE FUNCTION fn_PageTake(PageSize INT, PageNum INT) RETURNS INT DETERMINISTIC
 -- Currency1024
 
 CREATE TABLE Currency1024 (
-    Currency_ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    Currency_ID INT NOT NULL AUTO_INCREMENT,
     Name VARCHAR(100) NOT NULL,
     Transaction_ID INT NOT NULL,
     Date_Added DATETIME NOT NULL,
     Date_Modified DATETIME NULL,
-    Updated_By INT NULL
+    Updated_By INT NULL,
+    PRIMARY KEY (Currency_ID)
 )//
 
-CREATE VIEW vw_Currency1024 AS SELECT c.* FROM Currency1024 c//
+CREATE VIEW vw_Currency1024 AS SELECT t.*
+    FROM Currency1024 t//
 
 CREATE PROCEDURE gsp_Currency1024_Save(Auth_User_ID INT, INOUT Currency_ID INT, Name VARCHAR(100), INOUT Transaction_ID INT)
 BEGIN
@@ -47,8 +50,8 @@ BEGIN
         INSERT INTO Currency1024 (Name, Transaction_ID, Date_Added, Updated_By) VALUES (Name, 1, NOW(), Auth_User_ID);
         SET Currency_ID = LAST_INSERT_ID(), Transaction_ID = 1;
     ELSE
-        UPDATE Currency1024 c SET c.Name = Name, c.Transaction_ID = c.Transaction_ID + 1, c.Date_Modified = NOW(), c.Updated_By = Auth_User_ID
-            WHERE c.Currency_ID = Currency_ID AND c.Transaction_ID = Transaction_ID;
+        UPDATE Currency1024 t SET t.Name = Name, t.Transaction_ID = t.Transaction_ID + 1, t.Date_Modified = NOW(), t.Updated_By = Auth_User_ID
+            WHERE t.Currency_ID = Currency_ID AND t.Transaction_ID = Transaction_ID;
         IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Currency1024 was changed meanwhile'; END IF;
         SET Transaction_ID = Transaction_ID + 1;
     END IF;
@@ -56,7 +59,7 @@ END//
 
 CREATE PROCEDURE gsp_Currency1024_Delete(Auth_User_ID INT, Transaction_ID INT, Currency_ID INT)
 BEGIN
-    DELETE c FROM Currency1024 c WHERE c.Currency_ID = Currency_ID AND c.Transaction_ID = Transaction_ID;
+    DELETE t FROM Currency1024 t WHERE t.Currency_ID = Currency_ID AND t.Transaction_ID = Transaction_ID;
     IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Currency1024 was changed meanwhile'; END IF;
 END//
 
@@ -97,6 +100,331 @@ CREATE PROCEDURE gsp_Currency1024_GetAll(Auth_User_ID INT)
 BEGIN
     DECLARE NumItems INT;
     CALL gsp_Currency1024_GetSearchByForeignKey(Auth_User_ID, NULL, 0, 0, 0, TRUE, NumItems);
+END//
+
+-- Language1024
+
+CREATE TABLE Language1024 (
+    Language_ID INT NOT NULL,
+    Name VARCHAR(100) NOT NULL,
+    Code VARCHAR(10) NOT NULL,
+    Display_Order INT NOT NULL,
+    Transaction_ID INT NOT NULL,
+    Date_Added DATETIME NOT NULL,
+    Date_Modified DATETIME NULL,
+    Updated_By INT NULL,
+    PRIMARY KEY (Language_ID)
+)//
+
+CREATE VIEW vw_Language1024 AS SELECT t.*
+    FROM Language1024 t//
+
+CREATE PROCEDURE gsp_Language1024_Save(Auth_User_ID INT, Language_ID INT, Name VARCHAR(100), Code VARCHAR(10), Display_Order INT, INOUT Transaction_ID INT)
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM Language1024 t WHERE t.Language_ID = Language_ID) THEN
+        INSERT INTO Language1024 (Language_ID, Name, Code, Display_Order, Transaction_ID, Date_Added, Updated_By) VALUES (Language_ID, Name, Code, Display_Order, 1, NOW(), Auth_User_ID);
+        SET Transaction_ID = 1;
+    ELSE
+        UPDATE Language1024 t SET t.Name = Name, t.Code = Code, t.Display_Order = Display_Order, t.Transaction_ID = t.Transaction_ID + 1, t.Date_Modified = NOW(), t.Updated_By = Auth_User_ID
+            WHERE t.Language_ID = Language_ID AND t.Transaction_ID = Transaction_ID;
+        IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Language1024 was changed meanwhile'; END IF;
+        SET Transaction_ID = Transaction_ID + 1;
+    END IF;
+END//
+
+CREATE PROCEDURE gsp_Language1024_Delete(Auth_User_ID INT, Transaction_ID INT, Language_ID INT)
+BEGIN
+    DELETE t FROM Language1024 t WHERE t.Language_ID = Language_ID AND t.Transaction_ID = Transaction_ID;
+    IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Language1024 was changed meanwhile'; END IF;
+END//
+
+CREATE PROCEDURE gsp_Language1024_GetByPrimaryKey(Auth_User_ID INT, Language_ID INT)
+    SELECT v.* FROM vw_Language1024 v WHERE v.Language_ID = Language_ID//
+
+CREATE PROCEDURE gsp_Language1024_GetSearchByForeignKey(Auth_User_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, SortColumn INT, SortAscending BOOLEAN, INOUT NumItems INT)
+BEGIN
+    DECLARE PageSkip, PageTake INT DEFAULT 0;
+    SET PageSkip = fn_PageSkip(PageSize, PageNum), PageTake = fn_PageTake(PageSize, PageNum);
+    SELECT SQL_CALC_FOUND_ROWS v.* FROM vw_Language1024 v
+        WHERE (Keyword IS NULL OR v.Name LIKE Keyword OR v.Code LIKE Keyword)
+        ORDER BY
+            IF(SortColumn = 0 AND SortAscending, v.Language_ID, NULL), IF(SortColumn = 0 AND NOT SortAscending, v.Language_ID, NULL) DESC,
+            IF(SortColumn = 1 AND SortAscending, v.Name, NULL), IF(SortColumn = 1 AND NOT SortAscending, v.Name, NULL) DESC,
+            IF(SortColumn = 2 AND SortAscending, v.Code, NULL), IF(SortColumn = 2 AND NOT SortAscending, v.Code, NULL) DESC,
+            IF(SortColumn = 3 AND SortAscending, v.Display_Order, NULL), IF(SortColumn = 3 AND NOT SortAscending, v.Display_Order, NULL) DESC,
+            IF(SortColumn = 4 AND SortAscending, v.Transaction_ID, NULL), IF(SortColumn = 4 AND NOT SortAscending, v.Transaction_ID, NULL) DESC,
+            IF(SortColumn = 5 AND SortAscending, v.Date_Added, NULL), IF(SortColumn = 5 AND NOT SortAscending, v.Date_Added, NULL) DESC,
+            IF(SortColumn = 6 AND SortAscending, v.Date_Modified, NULL), IF(SortColumn = 6 AND NOT SortAscending, v.Date_Modified, NULL) DESC,
+            IF(SortColumn = 7 AND SortAscending, v.Updated_By, NULL), IF(SortColumn = 7 AND NOT SortAscending, v.Updated_By, NULL) DESC,
+            v.Language_ID
+        LIMIT PageSkip, PageTake;
+    SET NumItems = FOUND_ROWS();
+END//
+
+CREATE PROCEDURE gsp_Language1024_GetByForeignKey(Auth_User_ID INT, SortColumn INT, SortAscending BOOLEAN, PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_Language1024_GetSearchByForeignKey(Auth_User_ID, NULL, PageSize, PageNum, SortColumn, SortAscending, NumItems)//
+
+CREATE PROCEDURE gsp_Language1024_GetSearch(Auth_User_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_Language1024_GetSearchByForeignKey(Auth_User_ID, Keyword, PageSize, PageNum, 0, TRUE, NumItems)//
+
+CREATE PROCEDURE gsp_Language1024_GetSearchTop(Auth_User_ID INT, Keyword VARCHAR(255), TopNum INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_Language1024_GetSearchByForeignKey(Auth_User_ID, Keyword, TopNum, 1, 0, TRUE, NumItems);
+END//
+
+CREATE PROCEDURE gsp_Language1024_GetAll(Auth_User_ID INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_Language1024_GetSearchByForeignKey(Auth_User_ID, NULL, 0, 0, 0, TRUE, NumItems);
+END//
+
+-- AccountStatus1024
+
+CREATE TABLE AccountStatus1024 (
+    AccountStatus_ID INT NOT NULL,
+    Name VARCHAR(100) NOT NULL,
+    Display_Order INT NOT NULL,
+    Transaction_ID INT NOT NULL,
+    Date_Added DATETIME NOT NULL,
+    Date_Modified DATETIME NULL,
+    Updated_By INT NULL,
+    PRIMARY KEY (AccountStatus_ID)
+)//
+
+CREATE VIEW vw_AccountStatus1024 AS SELECT t.*
+    FROM AccountStatus1024 t//
+
+CREATE PROCEDURE gsp_AccountStatus1024_Save(Auth_User_ID INT, AccountStatus_ID INT, Name VARCHAR(100), Display_Order INT, INOUT Transaction_ID INT)
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM AccountStatus1024 t WHERE t.AccountStatus_ID = AccountStatus_ID) THEN
+        INSERT INTO AccountStatus1024 (AccountStatus_ID, Name, Display_Order, Transaction_ID, Date_Added, Updated_By) VALUES (AccountStatus_ID, Name, Display_Order, 1, NOW(), Auth_User_ID);
+        SET Transaction_ID = 1;
+    ELSE
+        UPDATE AccountStatus1024 t SET t.Name = Name, t.Display_Order = Display_Order, t.Transaction_ID = t.Transaction_ID + 1, t.Date_Modified = NOW(), t.Updated_By = Auth_User_ID
+            WHERE t.AccountStatus_ID = AccountStatus_ID AND t.Transaction_ID = Transaction_ID;
+        IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'AccountStatus1024 was changed meanwhile'; END IF;
+        SET Transaction_ID = Transaction_ID + 1;
+    END IF;
+END//
+
+CREATE PROCEDURE gsp_AccountStatus1024_Delete(Auth_User_ID INT, Transaction_ID INT, AccountStatus_ID INT)
+BEGIN
+    DELETE t FROM AccountStatus1024 t WHERE t.AccountStatus_ID = AccountStatus_ID AND t.Transaction_ID = Transaction_ID;
+    IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'AccountStatus1024 was changed meanwhile'; END IF;
+END//
+
+CREATE PROCEDURE gsp_AccountStatus1024_GetByPrimaryKey(Auth_User_ID INT, AccountStatus_ID INT)
+    SELECT v.* FROM vw_AccountStatus1024 v WHERE v.AccountStatus_ID = AccountStatus_ID//
+
+CREATE PROCEDURE gsp_AccountStatus1024_GetSearchByForeignKey(Auth_User_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, SortColumn INT, SortAscending BOOLEAN, INOUT NumItems INT)
+BEGIN
+    DECLARE PageSkip, PageTake INT DEFAULT 0;
+    SET PageSkip = fn_PageSkip(PageSize, PageNum), PageTake = fn_PageTake(PageSize, PageNum);
+    SELECT SQL_CALC_FOUND_ROWS v.* FROM vw_AccountStatus1024 v
+        WHERE (Keyword IS NULL OR v.Name LIKE Keyword)
+        ORDER BY
+            IF(SortColumn = 0 AND SortAscending, v.AccountStatus_ID, NULL), IF(SortColumn = 0 AND NOT SortAscending, v.AccountStatus_ID, NULL) DESC,
+            IF(SortColumn = 1 AND SortAscending, v.Name, NULL), IF(SortColumn = 1 AND NOT SortAscending, v.Name, NULL) DESC,
+            IF(SortColumn = 2 AND SortAscending, v.Display_Order, NULL), IF(SortColumn = 2 AND NOT SortAscending, v.Display_Order, NULL) DESC,
+            IF(SortColumn = 3 AND SortAscending, v.Transaction_ID, NULL), IF(SortColumn = 3 AND NOT SortAscending, v.Transaction_ID, NULL) DESC,
+            IF(SortColumn = 4 AND SortAscending, v.Date_Added, NULL), IF(SortColumn = 4 AND NOT SortAscending, v.Date_Added, NULL) DESC,
+            IF(SortColumn = 5 AND SortAscending, v.Date_Modified, NULL), IF(SortColumn = 5 AND NOT SortAscending, v.Date_Modified, NULL) DESC,
+            IF(SortColumn = 6 AND SortAscending, v.Updated_By, NULL), IF(SortColumn = 6 AND NOT SortAscending, v.Updated_By, NULL) DESC,
+            v.AccountStatus_ID
+        LIMIT PageSkip, PageTake;
+    SET NumItems = FOUND_ROWS();
+END//
+
+CREATE PROCEDURE gsp_AccountStatus1024_GetByForeignKey(Auth_User_ID INT, SortColumn INT, SortAscending BOOLEAN, PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_AccountStatus1024_GetSearchByForeignKey(Auth_User_ID, NULL, PageSize, PageNum, SortColumn, SortAscending, NumItems)//
+
+CREATE PROCEDURE gsp_AccountStatus1024_GetSearch(Auth_User_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_AccountStatus1024_GetSearchByForeignKey(Auth_User_ID, Keyword, PageSize, PageNum, 0, TRUE, NumItems)//
+
+CREATE PROCEDURE gsp_AccountStatus1024_GetSearchTop(Auth_User_ID INT, Keyword VARCHAR(255), TopNum INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_AccountStatus1024_GetSearchByForeignKey(Auth_User_ID, Keyword, TopNum, 1, 0, TRUE, NumItems);
+END//
+
+CREATE PROCEDURE gsp_AccountStatus1024_GetAll(Auth_User_ID INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_AccountStatus1024_GetSearchByForeignKey(Auth_User_ID, NULL, 0, 0, 0, TRUE, NumItems);
+END//
+
+-- Country1024
+
+CREATE TABLE Country1024 (
+    Country_ID INT NOT NULL AUTO_INCREMENT,
+    Name VARCHAR(100) NOT NULL,
+    Currency_ID INT NOT NULL,
+    Language_ID INT NULL,
+    Transaction_ID INT NOT NULL,
+    Date_Added DATETIME NOT NULL,
+    Date_Modified DATETIME NULL,
+    Updated_By INT NULL,
+    PRIMARY KEY (Country_ID),
+    FOREIGN KEY (Currency_ID) REFERENCES `Currency1024` (Currency_ID),
+    FOREIGN KEY (Language_ID) REFERENCES `Language1024` (Language_ID)
+)//
+
+CREATE VIEW vw_Country1024 AS SELECT t.*, j1.Name AS Currency_ID_Name, j2.Name AS Language_ID_Name
+    FROM Country1024 t
+    LEFT JOIN `Currency1024` j1 ON j1.Currency_ID = t.Currency_ID
+    LEFT JOIN `Language1024` j2 ON j2.Language_ID = t.Language_ID//
+
+CREATE PROCEDURE gsp_Country1024_Save(Auth_User_ID INT, INOUT Country_ID INT, Name VARCHAR(100), Currency_ID INT, Language_ID INT, INOUT Transaction_ID INT)
+BEGIN
+    IF IFNULL(Country_ID, 0) = 0 THEN
+        INSERT INTO Country1024 (Name, Currency_ID, Language_ID, Transaction_ID, Date_Added, Updated_By) VALUES (Name, Currency_ID, Language_ID, 1, NOW(), Auth_User_ID);
+        SET Country_ID = LAST_INSERT_ID(), Transaction_ID = 1;
+    ELSE
+        UPDATE Country1024 t SET t.Name = Name, t.Currency_ID = Currency_ID, t.Language_ID = Language_ID, t.Transaction_ID = t.Transaction_ID + 1, t.Date_Modified = NOW(), t.Updated_By = Auth_User_ID
+            WHERE t.Country_ID = Country_ID AND t.Transaction_ID = Transaction_ID;
+        IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Country1024 was changed meanwhile'; END IF;
+        SET Transaction_ID = Transaction_ID + 1;
+    END IF;
+END//
+
+CREATE PROCEDURE gsp_Country1024_Delete(Auth_User_ID INT, Transaction_ID INT, Country_ID INT)
+BEGIN
+    DELETE t FROM Country1024 t WHERE t.Country_ID = Country_ID AND t.Transaction_ID = Transaction_ID;
+    IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Country1024 was changed meanwhile'; END IF;
+END//
+
+CREATE PROCEDURE gsp_Country1024_GetByPrimaryKey(Auth_User_ID INT, Country_ID INT)
+    SELECT v.* FROM vw_Country1024 v WHERE v.Country_ID = Country_ID//
+
+CREATE PROCEDURE gsp_Country1024_GetSearchByForeignKey(Auth_User_ID INT, Currency_ID INT, Language_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, SortColumn INT, SortAscending BOOLEAN, INOUT NumItems INT)
+BEGIN
+    DECLARE PageSkip, PageTake INT DEFAULT 0;
+    SET PageSkip = fn_PageSkip(PageSize, PageNum), PageTake = fn_PageTake(PageSize, PageNum);
+    SELECT SQL_CALC_FOUND_ROWS v.* FROM vw_Country1024 v
+        WHERE (IFNULL(Currency_ID, 0) = 0 OR v.Currency_ID = Currency_ID)
+            AND (IFNULL(Language_ID, 0) = 0 OR v.Language_ID = Language_ID)
+            AND (Keyword IS NULL OR v.Name LIKE Keyword OR v.Currency_ID_Name LIKE Keyword OR v.Language_ID_Name LIKE Keyword)
+        ORDER BY
+            IF(SortColumn = 0 AND SortAscending, v.Country_ID, NULL), IF(SortColumn = 0 AND NOT SortAscending, v.Country_ID, NULL) DESC,
+            IF(SortColumn = 1 AND SortAscending, v.Name, NULL), IF(SortColumn = 1 AND NOT SortAscending, v.Name, NULL) DESC,
+            IF(SortColumn = 2 AND SortAscending, v.Currency_ID, NULL), IF(SortColumn = 2 AND NOT SortAscending, v.Currency_ID, NULL) DESC,
+            IF(SortColumn = 3 AND SortAscending, v.Language_ID, NULL), IF(SortColumn = 3 AND NOT SortAscending, v.Language_ID, NULL) DESC,
+            IF(SortColumn = 4 AND SortAscending, v.Transaction_ID, NULL), IF(SortColumn = 4 AND NOT SortAscending, v.Transaction_ID, NULL) DESC,
+            IF(SortColumn = 5 AND SortAscending, v.Date_Added, NULL), IF(SortColumn = 5 AND NOT SortAscending, v.Date_Added, NULL) DESC,
+            IF(SortColumn = 6 AND SortAscending, v.Date_Modified, NULL), IF(SortColumn = 6 AND NOT SortAscending, v.Date_Modified, NULL) DESC,
+            IF(SortColumn = 7 AND SortAscending, v.Updated_By, NULL), IF(SortColumn = 7 AND NOT SortAscending, v.Updated_By, NULL) DESC,
+            v.Country_ID
+        LIMIT PageSkip, PageTake;
+    SET NumItems = FOUND_ROWS();
+END//
+
+CREATE PROCEDURE gsp_Country1024_GetByForeignKey(Auth_User_ID INT, Currency_ID INT, Language_ID INT, SortColumn INT, SortAscending BOOLEAN, PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_Country1024_GetSearchByForeignKey(Auth_User_ID, Currency_ID, Language_ID, NULL, PageSize, PageNum, SortColumn, SortAscending, NumItems)//
+
+CREATE PROCEDURE gsp_Country1024_GetSearch(Auth_User_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_Country1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, Keyword, PageSize, PageNum, 0, TRUE, NumItems)//
+
+CREATE PROCEDURE gsp_Country1024_GetSearchTop(Auth_User_ID INT, Keyword VARCHAR(255), TopNum INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_Country1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, Keyword, TopNum, 1, 0, TRUE, NumItems);
+END//
+
+CREATE PROCEDURE gsp_Country1024_GetAll(Auth_User_ID INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_Country1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, NULL, 0, 0, 0, TRUE, NumItems);
+END//
+
+-- ModelScreen1024
+
+CREATE TABLE ModelScreen1024 (
+    Screen_ID INT NOT NULL,
+    Name VARCHAR(100) NOT NULL,
+    Language_Key VARCHAR(100) NOT NULL,
+    Has_Burden_Point BOOLEAN NOT NULL,
+    Has_Impact_Point BOOLEAN NOT NULL,
+    Display_Order INT NOT NULL,
+    Display_Level INT NULL,
+    Parent_Screen_ID INT NULL,
+    Is_Top_Level_Required BOOLEAN NOT NULL,
+    Transaction_ID INT NOT NULL,
+    Date_Added DATETIME NOT NULL,
+    Date_Modified DATETIME NULL,
+    Updated_By INT NULL,
+    PRIMARY KEY (Screen_ID),
+    FOREIGN KEY (Parent_Screen_ID) REFERENCES `ModelScreen1024` (Screen_ID)
+)//
+
+CREATE VIEW vw_ModelScreen1024 AS SELECT t.*, j1.Name AS Parent_Screen_ID_Name
+    FROM ModelScreen1024 t
+    LEFT JOIN `ModelScreen1024` j1 ON j1.Screen_ID = t.Parent_Screen_ID//
+
+CREATE PROCEDURE gsp_ModelScreen1024_Save(Auth_User_ID INT, Screen_ID INT, Name VARCHAR(100), Language_Key VARCHAR(100), Has_Burden_Point BOOLEAN, Has_Impact_Point BOOLEAN, Display_Order INT, Display_Level INT, Parent_Screen_ID INT, Is_Top_Level_Required BOOLEAN, INOUT Transaction_ID INT)
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM ModelScreen1024 t WHERE t.Screen_ID = Screen_ID) THEN
+        INSERT INTO ModelScreen1024 (Screen_ID, Name, Language_Key, Has_Burden_Point, Has_Impact_Point, Display_Order, Display_Level, Parent_Screen_ID, Is_Top_Level_Required, Transaction_ID, Date_Added, Updated_By) VALUES (Screen_ID, Name, Language_Key, Has_Burden_Point, Has_Impact_Point, Display_Order, Display_Level, Parent_Screen_ID, Is_Top_Level_Required, 1, NOW(), Auth_User_ID);
+        SET Transaction_ID = 1;
+    ELSE
+        UPDATE ModelScreen1024 t SET t.Name = Name, t.Language_Key = Language_Key, t.Has_Burden_Point = Has_Burden_Point, t.Has_Impact_Point = Has_Impact_Point, t.Display_Order = Display_Order, t.Display_Level = Display_Level, t.Parent_Screen_ID = Parent_Screen_ID, t.Is_Top_Level_Required = Is_Top_Level_Required, t.Transaction_ID = t.Transaction_ID + 1, t.Date_Modified = NOW(), t.Updated_By = Auth_User_ID
+            WHERE t.Screen_ID = Screen_ID AND t.Transaction_ID = Transaction_ID;
+        IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'ModelScreen1024 was changed meanwhile'; END IF;
+        SET Transaction_ID = Transaction_ID + 1;
+    END IF;
+END//
+
+CREATE PROCEDURE gsp_ModelScreen1024_Delete(Auth_User_ID INT, Transaction_ID INT, Screen_ID INT)
+BEGIN
+    DELETE t FROM ModelScreen1024 t WHERE t.Screen_ID = Screen_ID AND t.Transaction_ID = Transaction_ID;
+    IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'ModelScreen1024 was changed meanwhile'; END IF;
+END//
+
+CREATE PROCEDURE gsp_ModelScreen1024_GetByPrimaryKey(Auth_User_ID INT, Screen_ID INT)
+    SELECT v.* FROM vw_ModelScreen1024 v WHERE v.Screen_ID = Screen_ID//
+
+CREATE PROCEDURE gsp_ModelScreen1024_GetSearchByForeignKey(Auth_User_ID INT, Parent_Screen_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, SortColumn INT, SortAscending BOOLEAN, INOUT NumItems INT)
+BEGIN
+    DECLARE PageSkip, PageTake INT DEFAULT 0;
+    SET PageSkip = fn_PageSkip(PageSize, PageNum), PageTake = fn_PageTake(PageSize, PageNum);
+    SELECT SQL_CALC_FOUND_ROWS v.* FROM vw_ModelScreen1024 v
+        WHERE (IFNULL(Parent_Screen_ID, 0) = 0 OR v.Parent_Screen_ID = Parent_Screen_ID)
+            AND (Keyword IS NULL OR v.Name LIKE Keyword OR v.Language_Key LIKE Keyword OR v.Parent_Screen_ID_Name LIKE Keyword)
+        ORDER BY
+            IF(SortColumn = 0 AND SortAscending, v.Screen_ID, NULL), IF(SortColumn = 0 AND NOT SortAscending, v.Screen_ID, NULL) DESC,
+            IF(SortColumn = 1 AND SortAscending, v.Name, NULL), IF(SortColumn = 1 AND NOT SortAscending, v.Name, NULL) DESC,
+            IF(SortColumn = 2 AND SortAscending, v.Language_Key, NULL), IF(SortColumn = 2 AND NOT SortAscending, v.Language_Key, NULL) DESC,
+            IF(SortColumn = 3 AND SortAscending, v.Has_Burden_Point, NULL), IF(SortColumn = 3 AND NOT SortAscending, v.Has_Burden_Point, NULL) DESC,
+            IF(SortColumn = 4 AND SortAscending, v.Has_Impact_Point, NULL), IF(SortColumn = 4 AND NOT SortAscending, v.Has_Impact_Point, NULL) DESC,
+            IF(SortColumn = 5 AND SortAscending, v.Display_Order, NULL), IF(SortColumn = 5 AND NOT SortAscending, v.Display_Order, NULL) DESC,
+            IF(SortColumn = 6 AND SortAscending, v.Display_Level, NULL), IF(SortColumn = 6 AND NOT SortAscending, v.Display_Level, NULL) DESC,
+            IF(SortColumn = 7 AND SortAscending, v.Parent_Screen_ID, NULL), IF(SortColumn = 7 AND NOT SortAscending, v.Parent_Screen_ID, NULL) DESC,
+            IF(SortColumn = 8 AND SortAscending, v.Is_Top_Level_Required, NULL), IF(SortColumn = 8 AND NOT SortAscending, v.Is_Top_Level_Required, NULL) DESC,
+            IF(SortColumn = 9 AND SortAscending, v.Transaction_ID, NULL), IF(SortColumn = 9 AND NOT SortAscending, v.Transaction_ID, NULL) DESC,
+            IF(SortColumn = 10 AND SortAscending, v.Date_Added, NULL), IF(SortColumn = 10 AND NOT SortAscending, v.Date_Added, NULL) DESC,
+            IF(SortColumn = 11 AND SortAscending, v.Date_Modified, NULL), IF(SortColumn = 11 AND NOT SortAscending, v.Date_Modified, NULL) DESC,
+            IF(SortColumn = 12 AND SortAscending, v.Updated_By, NULL), IF(SortColumn = 12 AND NOT SortAscending, v.Updated_By, NULL) DESC,
+            v.Screen_ID
+        LIMIT PageSkip, PageTake;
+    SET NumItems = FOUND_ROWS();
+END//
+
+CREATE PROCEDURE gsp_ModelScreen1024_GetByForeignKey(Auth_User_ID INT, Parent_Screen_ID INT, SortColumn INT, SortAscending BOOLEAN, PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_ModelScreen1024_GetSearchByForeignKey(Auth_User_ID, Parent_Screen_ID, NULL, PageSize, PageNum, SortColumn, SortAscending, NumItems)//
+
+CREATE PROCEDURE gsp_ModelScreen1024_GetSearch(Auth_User_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_ModelScreen1024_GetSearchByForeignKey(Auth_User_ID, 0, Keyword, PageSize, PageNum, 0, TRUE, NumItems)//
+
+CREATE PROCEDURE gsp_ModelScreen1024_GetSearchTop(Auth_User_ID INT, Keyword VARCHAR(255), TopNum INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_ModelScreen1024_GetSearchByForeignKey(Auth_User_ID, 0, Keyword, TopNum, 1, 0, TRUE, NumItems);
+END//
+
+CREATE PROCEDURE gsp_ModelScreen1024_GetAll(Auth_User_ID INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_ModelScreen1024_GetSearchByForeignKey(Auth_User_ID, 0, NULL, 0, 0, 0, TRUE, NumItems);
 END//
 
 DELIMITER ;
