@@ -51,6 +51,17 @@ public class DynamicQueryTests
     }
 
     [Fact]
+    public void IgnoringUserPermissionQueriesAsTheAdministrator()
+    {
+        Database.Run("INSERT INTO UserRole VALUES (1, 'Administrator'), (2, 'Analyst'); INSERT INTO `User` (User_ID, UserRole_ID, Username, Email) VALUES (4, 2, 'ann', 'ann@mail.example'), (5, 1, 'root', 'root@mail.example')");
+        countries.Save(5, new CECountry1024 { Name = "Malta", CurrencyID = countries.GetAll(1)[0].CurrencyID }, null);
+        var query = new WhereQuery<CECountry1024> { Where = "Updated_By = @Auth_User_ID" };
+        Assert.Equal(3, countries.PerformActionMultiple(1, query).Count);
+        query.IgnoreUserPermission = true;
+        Assert.Equal(new[] { "Malta" }, countries.PerformActionMultiple(1, query).Select(c => c.Name));
+    }
+
+    [Fact]
     public void FailingQueryMailsTheErrorAndGivesAnEmptyList()
     {
         var query = new WhereQuery<CECountry1024> { Where = "No_Such_Column = 1" };

@@ -427,4 +427,265 @@ BEGIN
     CALL gsp_ModelScreen1024_GetSearchByForeignKey(Auth_User_ID, 0, NULL, 0, 0, 0, TRUE, NumItems);
 END//
 
+-- ModelScenario_Detail1024
+
+CREATE TABLE ModelScenario_Detail1024 (
+    Scenario_ID INT NOT NULL,
+    Country_ID INT NOT NULL,
+    Is_Default BOOLEAN NOT NULL,
+    Transaction_ID INT NOT NULL,
+    Date_Added DATETIME NOT NULL,
+    Date_Modified DATETIME NULL,
+    Updated_By INT NULL,
+    PRIMARY KEY (Scenario_ID),
+    FOREIGN KEY (Scenario_ID) REFERENCES `ModelScenario` (Scenario_ID),
+    FOREIGN KEY (Country_ID) REFERENCES `Country1024` (Country_ID)
+)//
+
+CREATE VIEW vw_ModelScenario_Detail1024 AS SELECT t.*, j1.Name AS Scenario_ID_Name, j2.Name AS Country_ID_Name
+    FROM ModelScenario_Detail1024 t
+    LEFT JOIN `ModelScenario` j1 ON j1.Scenario_ID = t.Scenario_ID
+    LEFT JOIN `Country1024` j2 ON j2.Country_ID = t.Country_ID//
+
+CREATE PROCEDURE gsp_ModelScenario_Detail1024_Save(Auth_User_ID INT, Scenario_ID INT, Country_ID INT, Is_Default BOOLEAN, INOUT Transaction_ID INT)
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM ModelScenario_Detail1024 t WHERE t.Scenario_ID = Scenario_ID) THEN
+        INSERT INTO ModelScenario_Detail1024 (Scenario_ID, Country_ID, Is_Default, Transaction_ID, Date_Added, Updated_By) VALUES (Scenario_ID, Country_ID, Is_Default, 1, NOW(), Auth_User_ID);
+        SET Transaction_ID = 1;
+    ELSE
+        UPDATE ModelScenario_Detail1024 t SET t.Country_ID = Country_ID, t.Is_Default = Is_Default, t.Transaction_ID = t.Transaction_ID + 1, t.Date_Modified = NOW(), t.Updated_By = Auth_User_ID
+            WHERE t.Scenario_ID = Scenario_ID AND t.Transaction_ID = Transaction_ID;
+        IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'ModelScenario_Detail1024 was changed meanwhile'; END IF;
+        SET Transaction_ID = Transaction_ID + 1;
+    END IF;
+END//
+
+CREATE PROCEDURE gsp_ModelScenario_Detail1024_Delete(Auth_User_ID INT, Transaction_ID INT, Scenario_ID INT)
+BEGIN
+    DELETE t FROM ModelScenario_Detail1024 t WHERE t.Scenario_ID = Scenario_ID AND t.Transaction_ID = Transaction_ID;
+    IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'ModelScenario_Detail1024 was changed meanwhile'; END IF;
+END//
+
+CREATE PROCEDURE gsp_ModelScenario_Detail1024_GetByPrimaryKey(Auth_User_ID INT, Scenario_ID INT)
+    SELECT v.* FROM vw_ModelScenario_Detail1024 v WHERE v.Scenario_ID = Scenario_ID//
+
+CREATE PROCEDURE gsp_ModelScenario_Detail1024_GetSearchByForeignKey(Auth_User_ID INT, Scenario_ID INT, Country_ID INT, IsDefault INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, SortColumn INT, SortAscending BOOLEAN, INOUT NumItems INT)
+BEGIN
+    DECLARE PageSkip, PageTake INT DEFAULT 0;
+    SET PageSkip = fn_PageSkip(PageSize, PageNum), PageTake = fn_PageTake(PageSize, PageNum);
+    SELECT SQL_CALC_FOUND_ROWS v.* FROM vw_ModelScenario_Detail1024 v
+        WHERE (IFNULL(Scenario_ID, 0) = 0 OR v.Scenario_ID = Scenario_ID)
+            AND (IFNULL(Country_ID, 0) = 0 OR v.Country_ID = Country_ID)
+            AND (IsDefault = -1 OR v.Is_Default = IsDefault)
+            AND (Keyword IS NULL OR v.Scenario_ID_Name LIKE Keyword OR v.Country_ID_Name LIKE Keyword)
+        ORDER BY
+            IF(SortColumn = 0 AND SortAscending, v.Scenario_ID, NULL), IF(SortColumn = 0 AND NOT SortAscending, v.Scenario_ID, NULL) DESC,
+            IF(SortColumn = 1 AND SortAscending, v.Country_ID, NULL), IF(SortColumn = 1 AND NOT SortAscending, v.Country_ID, NULL) DESC,
+            IF(SortColumn = 2 AND SortAscending, v.Is_Default, NULL), IF(SortColumn = 2 AND NOT SortAscending, v.Is_Default, NULL) DESC,
+            IF(SortColumn = 3 AND SortAscending, v.Transaction_ID, NULL), IF(SortColumn = 3 AND NOT SortAscending, v.Transaction_ID, NULL) DESC,
+            IF(SortColumn = 4 AND SortAscending, v.Date_Added, NULL), IF(SortColumn = 4 AND NOT SortAscending, v.Date_Added, NULL) DESC,
+            IF(SortColumn = 5 AND SortAscending, v.Date_Modified, NULL), IF(SortColumn = 5 AND NOT SortAscending, v.Date_Modified, NULL) DESC,
+            IF(SortColumn = 6 AND SortAscending, v.Updated_By, NULL), IF(SortColumn = 6 AND NOT SortAscending, v.Updated_By, NULL) DESC,
+            v.Scenario_ID
+        LIMIT PageSkip, PageTake;
+    SET NumItems = FOUND_ROWS();
+END//
+
+CREATE PROCEDURE gsp_ModelScenario_Detail1024_GetByForeignKey(Auth_User_ID INT, Scenario_ID INT, Country_ID INT, IsDefault INT, SortColumn INT, SortAscending BOOLEAN, PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_ModelScenario_Detail1024_GetSearchByForeignKey(Auth_User_ID, Scenario_ID, Country_ID, IsDefault, NULL, PageSize, PageNum, SortColumn, SortAscending, NumItems)//
+
+CREATE PROCEDURE gsp_ModelScenario_Detail1024_GetSearch(Auth_User_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_ModelScenario_Detail1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, -1, Keyword, PageSize, PageNum, 0, TRUE, NumItems)//
+
+CREATE PROCEDURE gsp_ModelScenario_Detail1024_GetSearchTop(Auth_User_ID INT, Keyword VARCHAR(255), TopNum INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_ModelScenario_Detail1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, -1, Keyword, TopNum, 1, 0, TRUE, NumItems);
+END//
+
+CREATE PROCEDURE gsp_ModelScenario_Detail1024_GetAll(Auth_User_ID INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_ModelScenario_Detail1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, -1, NULL, 0, 0, 0, TRUE, NumItems);
+END//
+
+-- ModelScenario_Screen1024
+
+CREATE TABLE ModelScenario_Screen1024 (
+    Scenario_ID INT NOT NULL,
+    Screen_ID INT NOT NULL,
+    Is_Burden_Point BOOLEAN NOT NULL,
+    Is_Impact_Point BOOLEAN NOT NULL,
+    Transaction_ID INT NOT NULL,
+    Date_Added DATETIME NOT NULL,
+    Date_Modified DATETIME NULL,
+    Updated_By INT NULL,
+    PRIMARY KEY (Scenario_ID, Screen_ID),
+    FOREIGN KEY (Scenario_ID) REFERENCES `ModelScenario` (Scenario_ID),
+    FOREIGN KEY (Screen_ID) REFERENCES `ModelScreen1024` (Screen_ID)
+)//
+
+CREATE VIEW vw_ModelScenario_Screen1024 AS SELECT t.*, j1.Name AS Scenario_ID_Name, j2.Name AS Screen_ID_Name
+    FROM ModelScenario_Screen1024 t
+    LEFT JOIN `ModelScenario` j1 ON j1.Scenario_ID = t.Scenario_ID
+    LEFT JOIN `ModelScreen1024` j2 ON j2.Screen_ID = t.Screen_ID//
+
+CREATE PROCEDURE gsp_ModelScenario_Screen1024_Save(Auth_User_ID INT, Scenario_ID INT, Screen_ID INT, Is_Burden_Point BOOLEAN, Is_Impact_Point BOOLEAN, INOUT Transaction_ID INT)
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM ModelScenario_Screen1024 t WHERE t.Scenario_ID = Scenario_ID AND t.Screen_ID = Screen_ID) THEN
+        INSERT INTO ModelScenario_Screen1024 (Scenario_ID, Screen_ID, Is_Burden_Point, Is_Impact_Point, Transaction_ID, Date_Added, Updated_By) VALUES (Scenario_ID, Screen_ID, Is_Burden_Point, Is_Impact_Point, 1, NOW(), Auth_User_ID);
+        SET Transaction_ID = 1;
+    ELSE
+        UPDATE ModelScenario_Screen1024 t SET t.Is_Burden_Point = Is_Burden_Point, t.Is_Impact_Point = Is_Impact_Point, t.Transaction_ID = t.Transaction_ID + 1, t.Date_Modified = NOW(), t.Updated_By = Auth_User_ID
+            WHERE t.Scenario_ID = Scenario_ID AND t.Screen_ID = Screen_ID AND t.Transaction_ID = Transaction_ID;
+        IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'ModelScenario_Screen1024 was changed meanwhile'; END IF;
+        SET Transaction_ID = Transaction_ID + 1;
+    END IF;
+END//
+
+CREATE PROCEDURE gsp_ModelScenario_Screen1024_Delete(Auth_User_ID INT, Transaction_ID INT, Scenario_ID INT, Screen_ID INT)
+BEGIN
+    DELETE t FROM ModelScenario_Screen1024 t WHERE t.Scenario_ID = Scenario_ID AND t.Screen_ID = Screen_ID AND t.Transaction_ID = Transaction_ID;
+    IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'ModelScenario_Screen1024 was changed meanwhile'; END IF;
+END//
+
+CREATE PROCEDURE gsp_ModelScenario_Screen1024_GetByPrimaryKey(Auth_User_ID INT, Scenario_ID INT, Screen_ID INT)
+    SELECT v.* FROM vw_ModelScenario_Screen1024 v WHERE v.Scenario_ID = Scenario_ID AND v.Screen_ID = Screen_ID//
+
+CREATE PROCEDURE gsp_ModelScenario_Screen1024_GetSearchByForeignKey(Auth_User_ID INT, Scenario_ID INT, Screen_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, SortColumn INT, SortAscending BOOLEAN, INOUT NumItems INT)
+BEGIN
+    DECLARE PageSkip, PageTake INT DEFAULT 0;
+    SET PageSkip = fn_PageSkip(PageSize, PageNum), PageTake = fn_PageTake(PageSize, PageNum);
+    SELECT SQL_CALC_FOUND_ROWS v.* FROM vw_ModelScenario_Screen1024 v
+        WHERE (IFNULL(Scenario_ID, 0) = 0 OR v.Scenario_ID = Scenario_ID)
+            AND (IFNULL(Screen_ID, 0) = 0 OR v.Screen_ID = Screen_ID)
+            AND (Keyword IS NULL OR v.Scenario_ID_Name LIKE Keyword OR v.Screen_ID_Name LIKE Keyword)
+        ORDER BY
+            IF(SortColumn = 0 AND SortAscending, v.Scenario_ID, NULL), IF(SortColumn = 0 AND NOT SortAscending, v.Scenario_ID, NULL) DESC,
+            IF(SortColumn = 1 AND SortAscending, v.Screen_ID, NULL), IF(SortColumn = 1 AND NOT SortAscending, v.Screen_ID, NULL) DESC,
+            IF(SortColumn = 2 AND SortAscending, v.Is_Burden_Point, NULL), IF(SortColumn = 2 AND NOT SortAscending, v.Is_Burden_Point, NULL) DESC,
+            IF(SortColumn = 3 AND SortAscending, v.Is_Impact_Point, NULL), IF(SortColumn = 3 AND NOT SortAscending, v.Is_Impact_Point, NULL) DESC,
+            IF(SortColumn = 4 AND SortAscending, v.Transaction_ID, NULL), IF(SortColumn = 4 AND NOT SortAscending, v.Transaction_ID, NULL) DESC,
+            IF(SortColumn = 5 AND SortAscending, v.Date_Added, NULL), IF(SortColumn = 5 AND NOT SortAscending, v.Date_Added, NULL) DESC,
+            IF(SortColumn = 6 AND SortAscending, v.Date_Modified, NULL), IF(SortColumn = 6 AND NOT SortAscending, v.Date_Modified, NULL) DESC,
+            IF(SortColumn = 7 AND SortAscending, v.Updated_By, NULL), IF(SortColumn = 7 AND NOT SortAscending, v.Updated_By, NULL) DESC,
+            v.Scenario_ID, v.Screen_ID
+        LIMIT PageSkip, PageTake;
+    SET NumItems = FOUND_ROWS();
+END//
+
+CREATE PROCEDURE gsp_ModelScenario_Screen1024_GetByForeignKey(Auth_User_ID INT, Scenario_ID INT, Screen_ID INT, SortColumn INT, SortAscending BOOLEAN, PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_ModelScenario_Screen1024_GetSearchByForeignKey(Auth_User_ID, Scenario_ID, Screen_ID, NULL, PageSize, PageNum, SortColumn, SortAscending, NumItems)//
+
+CREATE PROCEDURE gsp_ModelScenario_Screen1024_GetSearch(Auth_User_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_ModelScenario_Screen1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, Keyword, PageSize, PageNum, 0, TRUE, NumItems)//
+
+CREATE PROCEDURE gsp_ModelScenario_Screen1024_GetSearchTop(Auth_User_ID INT, Keyword VARCHAR(255), TopNum INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_ModelScenario_Screen1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, Keyword, TopNum, 1, 0, TRUE, NumItems);
+END//
+
+CREATE PROCEDURE gsp_ModelScenario_Screen1024_GetAll(Auth_User_ID INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_ModelScenario_Screen1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, NULL, 0, 0, 0, TRUE, NumItems);
+END//
+
+-- User_Detail1024
+
+CREATE TABLE User_Detail1024 (
+    User_ID INT NOT NULL,
+    AccountStatus_ID INT NULL,
+    Country_ID INT NULL,
+    Language_ID INT NULL,
+    Verification_Code VARCHAR(100) NULL,
+    Last_Activated DATETIME NULL,
+    Organization_Name VARCHAR(200) NULL,
+    Is_Receive_Email_Request BOOLEAN NOT NULL,
+    Transaction_ID INT NOT NULL,
+    Date_Added DATETIME NOT NULL,
+    Date_Modified DATETIME NULL,
+    Updated_By INT NULL,
+    PRIMARY KEY (User_ID),
+    FOREIGN KEY (User_ID) REFERENCES `User` (User_ID),
+    FOREIGN KEY (AccountStatus_ID) REFERENCES `AccountStatus1024` (AccountStatus_ID),
+    FOREIGN KEY (Country_ID) REFERENCES `Country1024` (Country_ID),
+    FOREIGN KEY (Language_ID) REFERENCES `Language1024` (Language_ID)
+)//
+
+CREATE VIEW vw_User_Detail1024 AS SELECT t.*, j1.Name AS AccountStatus_ID_Name, j2.Name AS Country_ID_Name, j3.Name AS Language_ID_Name
+    FROM User_Detail1024 t
+    LEFT JOIN `AccountStatus1024` j1 ON j1.AccountStatus_ID = t.AccountStatus_ID
+    LEFT JOIN `Country1024` j2 ON j2.Country_ID = t.Country_ID
+    LEFT JOIN `Language1024` j3 ON j3.Language_ID = t.Language_ID//
+
+CREATE PROCEDURE gsp_User_Detail1024_Save(Auth_User_ID INT, User_ID INT, AccountStatus_ID INT, Country_ID INT, Language_ID INT, Verification_Code VARCHAR(100), Last_Activated DATETIME, Organization_Name VARCHAR(200), Is_Receive_Email_Request BOOLEAN, INOUT Transaction_ID INT)
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM User_Detail1024 t WHERE t.User_ID = User_ID) THEN
+        INSERT INTO User_Detail1024 (User_ID, AccountStatus_ID, Country_ID, Language_ID, Verification_Code, Last_Activated, Organization_Name, Is_Receive_Email_Request, Transaction_ID, Date_Added, Updated_By) VALUES (User_ID, AccountStatus_ID, Country_ID, Language_ID, Verification_Code, Last_Activated, Organization_Name, Is_Receive_Email_Request, 1, NOW(), Auth_User_ID);
+        SET Transaction_ID = 1;
+    ELSE
+        UPDATE User_Detail1024 t SET t.AccountStatus_ID = AccountStatus_ID, t.Country_ID = Country_ID, t.Language_ID = Language_ID, t.Verification_Code = Verification_Code, t.Last_Activated = Last_Activated, t.Organization_Name = Organization_Name, t.Is_Receive_Email_Request = Is_Receive_Email_Request, t.Transaction_ID = t.Transaction_ID + 1, t.Date_Modified = NOW(), t.Updated_By = Auth_User_ID
+            WHERE t.User_ID = User_ID AND t.Transaction_ID = Transaction_ID;
+        IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'User_Detail1024 was changed meanwhile'; END IF;
+        SET Transaction_ID = Transaction_ID + 1;
+    END IF;
+END//
+
+CREATE PROCEDURE gsp_User_Detail1024_Delete(Auth_User_ID INT, Transaction_ID INT, User_ID INT)
+BEGIN
+    DELETE t FROM User_Detail1024 t WHERE t.User_ID = User_ID AND t.Transaction_ID = Transaction_ID;
+    IF ROW_COUNT() = 0 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'User_Detail1024 was changed meanwhile'; END IF;
+END//
+
+CREATE PROCEDURE gsp_User_Detail1024_GetByPrimaryKey(Auth_User_ID INT, User_ID INT)
+    SELECT v.* FROM vw_User_Detail1024 v WHERE v.User_ID = User_ID//
+
+CREATE PROCEDURE gsp_User_Detail1024_GetSearchByForeignKey(Auth_User_ID INT, User_ID INT, AccountStatus_ID INT, Country_ID INT, Language_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, SortColumn INT, SortAscending BOOLEAN, INOUT NumItems INT)
+BEGIN
+    DECLARE PageSkip, PageTake INT DEFAULT 0;
+    SET PageSkip = fn_PageSkip(PageSize, PageNum), PageTake = fn_PageTake(PageSize, PageNum);
+    SELECT SQL_CALC_FOUND_ROWS v.* FROM vw_User_Detail1024 v
+        WHERE (IFNULL(User_ID, 0) = 0 OR v.User_ID = User_ID)
+            AND (IFNULL(AccountStatus_ID, 0) = 0 OR v.AccountStatus_ID = AccountStatus_ID)
+            AND (IFNULL(Country_ID, 0) = 0 OR v.Country_ID = Country_ID)
+            AND (IFNULL(Language_ID, 0) = 0 OR v.Language_ID = Language_ID)
+            AND (Keyword IS NULL OR v.Verification_Code LIKE Keyword OR v.Organization_Name LIKE Keyword OR v.AccountStatus_ID_Name LIKE Keyword OR v.Country_ID_Name LIKE Keyword OR v.Language_ID_Name LIKE Keyword)
+        ORDER BY
+            IF(SortColumn = 0 AND SortAscending, v.User_ID, NULL), IF(SortColumn = 0 AND NOT SortAscending, v.User_ID, NULL) DESC,
+            IF(SortColumn = 1 AND SortAscending, v.AccountStatus_ID, NULL), IF(SortColumn = 1 AND NOT SortAscending, v.AccountStatus_ID, NULL) DESC,
+            IF(SortColumn = 2 AND SortAscending, v.Country_ID, NULL), IF(SortColumn = 2 AND NOT SortAscending, v.Country_ID, NULL) DESC,
+            IF(SortColumn = 3 AND SortAscending, v.Language_ID, NULL), IF(SortColumn = 3 AND NOT SortAscending, v.Language_ID, NULL) DESC,
+            IF(SortColumn = 4 AND SortAscending, v.Verification_Code, NULL), IF(SortColumn = 4 AND NOT SortAscending, v.Verification_Code, NULL) DESC,
+            IF(SortColumn = 5 AND SortAscending, v.Last_Activated, NULL), IF(SortColumn = 5 AND NOT SortAscending, v.Last_Activated, NULL) DESC,
+            IF(SortColumn = 6 AND SortAscending, v.Organization_Name, NULL), IF(SortColumn = 6 AND NOT SortAscending, v.Organization_Name, NULL) DESC,
+            IF(SortColumn = 7 AND SortAscending, v.Is_Receive_Email_Request, NULL), IF(SortColumn = 7 AND NOT SortAscending, v.Is_Receive_Email_Request, NULL) DESC,
+            IF(SortColumn = 8 AND SortAscending, v.Transaction_ID, NULL), IF(SortColumn = 8 AND NOT SortAscending, v.Transaction_ID, NULL) DESC,
+            IF(SortColumn = 9 AND SortAscending, v.Date_Added, NULL), IF(SortColumn = 9 AND NOT SortAscending, v.Date_Added, NULL) DESC,
+            IF(SortColumn = 10 AND SortAscending, v.Date_Modified, NULL), IF(SortColumn = 10 AND NOT SortAscending, v.Date_Modified, NULL) DESC,
+            IF(SortColumn = 11 AND SortAscending, v.Updated_By, NULL), IF(SortColumn = 11 AND NOT SortAscending, v.Updated_By, NULL) DESC,
+            v.User_ID
+        LIMIT PageSkip, PageTake;
+    SET NumItems = FOUND_ROWS();
+END//
+
+CREATE PROCEDURE gsp_User_Detail1024_GetByForeignKey(Auth_User_ID INT, User_ID INT, AccountStatus_ID INT, Country_ID INT, Language_ID INT, SortColumn INT, SortAscending BOOLEAN, PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_User_Detail1024_GetSearchByForeignKey(Auth_User_ID, User_ID, AccountStatus_ID, Country_ID, Language_ID, NULL, PageSize, PageNum, SortColumn, SortAscending, NumItems)//
+
+CREATE PROCEDURE gsp_User_Detail1024_GetSearch(Auth_User_ID INT, Keyword VARCHAR(255), PageSize INT, PageNum INT, INOUT NumItems INT)
+    CALL gsp_User_Detail1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, 0, 0, Keyword, PageSize, PageNum, 0, TRUE, NumItems)//
+
+CREATE PROCEDURE gsp_User_Detail1024_GetSearchTop(Auth_User_ID INT, Keyword VARCHAR(255), TopNum INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_User_Detail1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, 0, 0, Keyword, TopNum, 1, 0, TRUE, NumItems);
+END//
+
+CREATE PROCEDURE gsp_User_Detail1024_GetAll(Auth_User_ID INT)
+BEGIN
+    DECLARE NumItems INT;
+    CALL gsp_User_Detail1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, 0, 0, NULL, 0, 0, 0, TRUE, NumItems);
+END//
+
 DELIMITER ;

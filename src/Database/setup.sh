@@ -20,5 +20,5 @@ GRANT ALL ON project1024.* TO 'project1024'@'localhost';
 GRANT ALL ON project1024.* TO 'project1024'@'127.0.0.1';
 SQL
 for schema in stubs/Base.sql src/Database/Project1024.sql; do
-    if [ -f "$schema" ]; then mariadb project1024 < "$schema"; fi
+    mariadb project1024 < "$schema"
 done
