@@ -688,4 +688,74 @@ BEGIN
     CALL gsp_User_Detail1024_GetSearchByForeignKey(Auth_User_ID, 0, 0, 0, 0, NULL, 0, 0, 0, TRUE, NumItems);
 END//
 
+-- The user administration list (CDAProject1024.UserGetByForeignKeyFilter): the users of the Base User table with
+-- their role, their User_Detail1024 row (none: NULLs), its account status and country.
+-- IsDeleted, IsRequestAccessEmail: -1 any, 0 false, 1 true. Username, Email: empty or NULL any, else that value.
+-- FilterCountryID, AccountStatusID: 0 or NULL any. Search: empty or NULL any, else the text found in the user
+-- name, the email or the organisation. SortColumn: enColCUserItem1024. Paging and NumItems as above.
+CREATE PROCEDURE csp_User_GetByForeignKey1024(Auth_User_ID INT, SortColumn INT, SortAscending BOOLEAN, PageSize INT, PageNum INT, IsDeleted INT, Username VARCHAR(100), Email VARCHAR(200), IsRequestAccessEmail INT, FilterCountryID INT, AccountStatusID INT, Search VARCHAR(255), INOUT NumItems INT)
+BEGIN
+    DECLARE PageSkip, PageTake INT DEFAULT 0;
+    DECLARE SearchPattern VARCHAR(257) DEFAULT CONCAT('%', Search, '%');
+    SET PageSkip = fn_PageSkip(PageSize, PageNum), PageTake = fn_PageTake(PageSize, PageNum);
+    SELECT SQL_CALC_FOUND_ROWS u.User_ID, u.Username, u.Email, u.Is_Deleted, u.Is_Request_Access_Email,
+            r.UserRole_ID, r.Name AS UserRole_Name, d.AccountStatus_ID AS UserAccountStatusID, s.Name AS UserAccountStatus_Name,
+            d.Organization_Name AS Organization, c.Name AS Country
+        FROM `User` u
+        JOIN UserRole r ON r.UserRole_ID = u.UserRole_ID
+        LEFT JOIN User_Detail1024 d ON d.User_ID = u.User_ID
+        LEFT JOIN AccountStatus1024 s ON s.AccountStatus_ID = d.AccountStatus_ID
+        LEFT JOIN Country1024 c ON c.Country_ID = d.Country_ID
+        WHERE (IsDeleted = -1 OR u.Is_Deleted = IsDeleted)
+            AND (IsRequestAccessEmail = -1 OR u.Is_Request_Access_Email = IsRequestAccessEmail)
+            AND (IFNULL(Username, '') = '' OR u.Username = Username)
+            AND (IFNULL(Email, '') = '' OR u.Email = Email)
+            AND (IFNULL(FilterCountryID, 0) = 0 OR d.Country_ID = FilterCountryID)
+            AND (IFNULL(AccountStatusID, 0) = 0 OR d.AccountStatus_ID = AccountStatusID)
+            AND (IFNULL(Search, '') = '' OR u.Username LIKE SearchPattern OR u.Email LIKE SearchPattern OR d.Organization_Name LIKE SearchPattern)
+        ORDER BY
+            IF(SortColumn = 0 AND SortAscending, u.User_ID, NULL), IF(SortColumn = 0 AND NOT SortAscending, u.User_ID, NULL) DESC,
+            IF(SortColumn = 1 AND SortAscending, u.Username, NULL), IF(SortColumn = 1 AND NOT SortAscending, u.Username, NULL) DESC,
+            IF(SortColumn = 2 AND SortAscending, u.Email, NULL), IF(SortColumn = 2 AND NOT SortAscending, u.Email, NULL) DESC,
+            IF(SortColumn = 3 AND SortAscending, r.Name, NULL), IF(SortColumn = 3 AND NOT SortAscending, r.Name, NULL) DESC,
+            IF(SortColumn = 4 AND SortAscending, s.Name, NULL), IF(SortColumn = 4 AND NOT SortAscending, s.Name, NULL) DESC,
+            IF(SortColumn = 5 AND SortAscending, d.Organization_Name, NULL), IF(SortColumn = 5 AND NOT SortAscending, d.Organization_Name, NULL) DESC,
+            IF(SortColumn = 6 AND SortAscending, c.Name, NULL), IF(SortColumn = 6 AND NOT SortAscending, c.Name, NULL) DESC,
+            u.User_ID
+        LIMIT PageSkip, PageTake;
+    SET NumItems = FOUND_ROWS();
+END//
+
+-- The model scenario list (CDAProject1024.ModelScenarioGetByForeignKey): the scenarios of the Base ModelScenario
+-- table that have a ModelScenario_Detail1024 row, with its country and default flag.
+-- Share_Type_ID, UserID, CountryID: 0 or NULL any. ModelID: empty or NULL any. IsDefault (the detail's): -1 any.
+-- IsUserViewSharedScenarios 1: the shared scenarios (Share_Type_ID other than 1, private) of other users come
+-- with the scenarios of UserID. SortColumn: enColModelScenario1024. Paging and NumItems as above.
+CREATE PROCEDURE csp_ModelScenario_GetByForeignKey1024(Auth_User_ID INT, Share_Type_ID INT, UserID INT, IsDefault INT, ModelID VARCHAR(50), IsUserViewSharedScenarios INT, CountryID INT, SortColumn INT, SortAscending BOOLEAN, PageSize INT, PageNum INT, INOUT NumItems INT)
+BEGIN
+    DECLARE PageSkip, PageTake INT DEFAULT 0;
+    SET PageSkip = fn_PageSkip(PageSize, PageNum), PageTake = fn_PageTake(PageSize, PageNum);
+    SELECT SQL_CALC_FOUND_ROWS m.Scenario_ID, m.Name, m.User_ID, m.Model_ID, m.Share_Type_ID,
+            d.Country_ID AS ScenarioCountry_ID, c.Name AS ScenarioCountry, d.Is_Default AS Detail_IsDefault
+        FROM ModelScenario m
+        JOIN ModelScenario_Detail1024 d ON d.Scenario_ID = m.Scenario_ID
+        JOIN Country1024 c ON c.Country_ID = d.Country_ID
+        WHERE (IFNULL(Share_Type_ID, 0) = 0 OR m.Share_Type_ID = Share_Type_ID)
+            AND (IFNULL(UserID, 0) = 0 OR m.User_ID = UserID OR (IsUserViewSharedScenarios = 1 AND m.Share_Type_ID <> 1))
+            AND (IFNULL(CountryID, 0) = 0 OR d.Country_ID = CountryID)
+            AND (IFNULL(ModelID, '') = '' OR m.Model_ID = ModelID)
+            AND (IsDefault = -1 OR d.Is_Default = IsDefault)
+        ORDER BY
+            IF(SortColumn = 0 AND SortAscending, m.Scenario_ID, NULL), IF(SortColumn = 0 AND NOT SortAscending, m.Scenario_ID, NULL) DESC,
+            IF(SortColumn = 1 AND SortAscending, m.Name, NULL), IF(SortColumn = 1 AND NOT SortAscending, m.Name, NULL) DESC,
+            IF(SortColumn = 2 AND SortAscending, m.User_ID, NULL), IF(SortColumn = 2 AND NOT SortAscending, m.User_ID, NULL) DESC,
+            IF(SortColumn = 3 AND SortAscending, m.Model_ID, NULL), IF(SortColumn = 3 AND NOT SortAscending, m.Model_ID, NULL) DESC,
+            IF(SortColumn = 4 AND SortAscending, m.Share_Type_ID, NULL), IF(SortColumn = 4 AND NOT SortAscending, m.Share_Type_ID, NULL) DESC,
+            IF(SortColumn = 5 AND SortAscending, c.Name, NULL), IF(SortColumn = 5 AND NOT SortAscending, c.Name, NULL) DESC,
+            IF(SortColumn = 6 AND SortAscending, d.Is_Default, NULL), IF(SortColumn = 6 AND NOT SortAscending, d.Is_Default, NULL) DESC,
+            m.Scenario_ID
+        LIMIT PageSkip, PageTake;
+    SET NumItems = FOUND_ROWS();
+END//
+
 DELIMITER ;
