@@ -16,8 +16,7 @@ public class WhereQuery<T> : IQueryAction<T>
     public string SelectFrom { get; set; }
     public bool IgnoreUserPermission { get; set; }
     public string Where { get; set; }
-    public List<CSQLParam> Params { get; } = new List<CSQLParam>();
-    IEnumerable<CSQLParam> IQueryAction<T>.Params => Params;
+    public IEnumerable<CSQLParam> Params { get; set; } = new CSQLParam[0];
 
     public string ToSQL()
     {
@@ -42,8 +41,7 @@ public class DynamicQueryTests
     [Fact]
     public void SelectsFromTheEntityView()
     {
-        var query = new WhereQuery<CECountry1024> { Where = "Name LIKE @Start" };
-        query.Params.Add(new CSQLParam { Name = "@Start", Value = "S%", DBType = SqlDbType.VarChar });
+        var query = new WhereQuery<CECountry1024> { Where = "Name LIKE @Start", Params = new[] { new CSQLParam { Name = "@Start", Value = "S%", DBType = SqlDbType.VarChar } } };
         CECountry1024s found = countries.PerformActionMultiple(1, query);
         Assert.Equal("vw_Country1024", query.SelectFrom);
         Assert.Equal(new[] { "Slovenia", "Spain" }, found.Select(c => c.Name));
