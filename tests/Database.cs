@@ -16,12 +16,13 @@ public static class Database
 
     public static void Clear()
     {
-        using var connection = new MySqlConnection(CConnectionTx.ConnectionString);
-        connection.Open();
-        var tables = new System.Collections.Generic.List<string>();
-        using (var reader = new MySqlCommand("SELECT table_name FROM information_schema.tables WHERE table_schema = DATABASE() AND table_type = 'BASE TABLE'", connection).ExecuteReader())
-            while (reader.Read()) tables.Add(reader.GetString(0));
-        foreach (string table in tables)
-            new MySqlCommand($"SET FOREIGN_KEY_CHECKS = 0; DELETE FROM `{table}`; SET FOREIGN_KEY_CHECKS = 1", connection).ExecuteNonQuery();
+        var deletes = new System.Text.StringBuilder("SET FOREIGN_KEY_CHECKS = 0;");
+        using (var connection = new MySqlConnection(CConnectionTx.ConnectionString))
+        {
+            connection.Open();
+            using var reader = new MySqlCommand("SELECT table_name FROM information_schema.tables WHERE table_schema = DATABASE() AND table_type = 'BASE TABLE'", connection).ExecuteReader();
+            while (reader.Read()) deletes.Append($" DELETE FROM `{reader.GetString(0)}`;");
+        }
+        Run(deletes.Append(" SET FOREIGN_KEY_CHECKS = 1").ToString());
     }
 }
