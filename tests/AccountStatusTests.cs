@@ -33,5 +33,8 @@ public class AccountStatusTests
         statuses.Delete(1, active, null);
         statuses.Delete(1, new CEAccountStatus1024s { locked }, null);
         Assert.Empty(statuses.GetAll(1));
+
+        CEAccountStatus1024 first = statuses.Save(1, new CEAccountStatus1024 { Name = "First" }, null), second = statuses.Save(1, new CEAccountStatus1024 { Name = "Second" }, null);
+        Assert.Equal(new[] { "First", "Second" }, new[] { first, second }.Select(s => statuses.GetByPrimaryKey(1, s.AccountStatusID).Name));
     }
 }

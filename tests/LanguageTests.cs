@@ -31,5 +31,8 @@ public class LanguageTests
 
         languages.Delete(1, new CELanguage1024s { english, french }, null);
         Assert.Empty(languages.GetAll(1));
+
+        CELanguage1024 first = languages.Save(1, new CELanguage1024 { Name = "First", Code = "aa" }, null), second = languages.Save(1, new CELanguage1024 { Name = "Second", Code = "bb" }, null);
+        Assert.Equal(new[] { "First", "Second" }, new[] { first, second }.Select(l => languages.GetByPrimaryKey(1, l.LanguageID).Name));
     }
 }

@@ -36,5 +36,8 @@ public class ModelScreenTests
         screens.Delete(1, new CEModelScreen1024s { costs, impact }, null);
         screens.Delete(1, home, null);
         Assert.Empty(screens.GetAll(1));
+
+        CEModelScreen1024 first = Save(0, "First", null, 1), second = Save(0, "Second", null, 2);
+        Assert.Equal(new[] { "First", "Second" }, new[] { first, second }.Select(s => screens.GetByPrimaryKey(1, s.ScreenID).Name));
     }
 }

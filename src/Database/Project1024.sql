@@ -3,9 +3,10 @@
 -- same parameter names without @, the same result columns. Loaded by src/Database/setup.sh after stubs/Base.sql.
 --
 -- Rules:
--- - Save: tables whose key parameter is input only (AccountStatus, Language, ModelScreen, User_Detail,
---   ModelScenario_Detail, ModelScenario_Screen) insert the row when the key is new, else update it; Country and
---   Currency (key INOUT) insert with a new AUTO_INCREMENT key when it is 0 and return it.
+-- - Save: tables whose key parameter is input only (User_Detail, ModelScenario_Detail, ModelScenario_Screen)
+--   insert the row when the key is new, else update it; Country and Currency (key INOUT) insert with a new
+--   AUTO_INCREMENT key when it is 0 and return it; AccountStatus, Language and ModelScreen (key INOUT) do the same,
+--   and insert a new key other than 0 as given.
 -- - Transaction_ID is 1 on insert; an update or delete whose Transaction_ID differs from the stored one is
 --   refused with an error (the row was changed meanwhile), else it is incremented. Date_Added, Date_Modified
 --   and Updated_By (= Auth_User_ID) are kept.
@@ -105,7 +106,7 @@ END//
 -- Language1024
 
 CREATE TABLE Language1024 (
-    Language_ID INT NOT NULL,
+    Language_ID INT NOT NULL AUTO_INCREMENT,
     Name VARCHAR(100) NOT NULL,
     Code VARCHAR(10) NOT NULL,
     Display_Order INT NOT NULL,
@@ -119,11 +120,11 @@ CREATE TABLE Language1024 (
 CREATE VIEW vw_Language1024 AS SELECT t.*
     FROM Language1024 t//
 
-CREATE PROCEDURE gsp_Language1024_Save(Auth_User_ID INT, Language_ID INT, Name VARCHAR(100), Code VARCHAR(10), Display_Order INT, INOUT Transaction_ID INT)
+CREATE PROCEDURE gsp_Language1024_Save(Auth_User_ID INT, INOUT Language_ID INT, Name VARCHAR(100), Code VARCHAR(10), Display_Order INT, INOUT Transaction_ID INT)
 BEGIN
     IF NOT EXISTS (SELECT 1 FROM Language1024 t WHERE t.Language_ID = Language_ID) THEN
-        INSERT INTO Language1024 (Language_ID, Name, Code, Display_Order, Transaction_ID, Date_Added, Updated_By) VALUES (Language_ID, Name, Code, Display_Order, 1, NOW(), Auth_User_ID);
-        SET Transaction_ID = 1;
+        INSERT INTO Language1024 (Language_ID, Name, Code, Display_Order, Transaction_ID, Date_Added, Updated_By) VALUES (NULLIF(Language_ID, 0), Name, Code, Display_Order, 1, NOW(), Auth_User_ID);
+        SET Language_ID = IFNULL(NULLIF(Language_ID, 0), LAST_INSERT_ID()), Transaction_ID = 1;
     ELSE
         UPDATE Language1024 t SET t.Name = Name, t.Code = Code, t.Display_Order = Display_Order, t.Transaction_ID = t.Transaction_ID + 1, t.Date_Modified = NOW(), t.Updated_By = Auth_User_ID
             WHERE t.Language_ID = Language_ID AND t.Transaction_ID = Transaction_ID;
@@ -182,7 +183,7 @@ END//
 -- AccountStatus1024
 
 CREATE TABLE AccountStatus1024 (
-    AccountStatus_ID INT NOT NULL,
+    AccountStatus_ID INT NOT NULL AUTO_INCREMENT,
     Name VARCHAR(100) NOT NULL,
     Display_Order INT NOT NULL,
     Transaction_ID INT NOT NULL,
@@ -195,11 +196,11 @@ CREATE TABLE AccountStatus1024 (
 CREATE VIEW vw_AccountStatus1024 AS SELECT t.*
     FROM AccountStatus1024 t//
 
-CREATE PROCEDURE gsp_AccountStatus1024_Save(Auth_User_ID INT, AccountStatus_ID INT, Name VARCHAR(100), Display_Order INT, INOUT Transaction_ID INT)
+CREATE PROCEDURE gsp_AccountStatus1024_Save(Auth_User_ID INT, INOUT AccountStatus_ID INT, Name VARCHAR(100), Display_Order INT, INOUT Transaction_ID INT)
 BEGIN
     IF NOT EXISTS (SELECT 1 FROM AccountStatus1024 t WHERE t.AccountStatus_ID = AccountStatus_ID) THEN
-        INSERT INTO AccountStatus1024 (AccountStatus_ID, Name, Display_Order, Transaction_ID, Date_Added, Updated_By) VALUES (AccountStatus_ID, Name, Display_Order, 1, NOW(), Auth_User_ID);
-        SET Transaction_ID = 1;
+        INSERT INTO AccountStatus1024 (AccountStatus_ID, Name, Display_Order, Transaction_ID, Date_Added, Updated_By) VALUES (NULLIF(AccountStatus_ID, 0), Name, Display_Order, 1, NOW(), Auth_User_ID);
+        SET AccountStatus_ID = IFNULL(NULLIF(AccountStatus_ID, 0), LAST_INSERT_ID()), Transaction_ID = 1;
     ELSE
         UPDATE AccountStatus1024 t SET t.Name = Name, t.Display_Order = Display_Order, t.Transaction_ID = t.Transaction_ID + 1, t.Date_Modified = NOW(), t.Updated_By = Auth_User_ID
             WHERE t.AccountStatus_ID = AccountStatus_ID AND t.Transaction_ID = Transaction_ID;
@@ -340,7 +341,7 @@ END//
 -- ModelScreen1024
 
 CREATE TABLE ModelScreen1024 (
-    Screen_ID INT NOT NULL,
+    Screen_ID INT NOT NULL AUTO_INCREMENT,
     Name VARCHAR(100) NOT NULL,
     Language_Key VARCHAR(100) NOT NULL,
     Has_Burden_Point BOOLEAN NOT NULL,
@@ -361,11 +362,11 @@ CREATE VIEW vw_ModelScreen1024 AS SELECT t.*, j1.Name AS Parent_Screen_ID_Name
     FROM ModelScreen1024 t
     LEFT JOIN `ModelScreen1024` j1 ON j1.Screen_ID = t.Parent_Screen_ID//
 
-CREATE PROCEDURE gsp_ModelScreen1024_Save(Auth_User_ID INT, Screen_ID INT, Name VARCHAR(100), Language_Key VARCHAR(100), Has_Burden_Point BOOLEAN, Has_Impact_Point BOOLEAN, Display_Order INT, Display_Level INT, Parent_Screen_ID INT, Is_Top_Level_Required BOOLEAN, INOUT Transaction_ID INT)
+CREATE PROCEDURE gsp_ModelScreen1024_Save(Auth_User_ID INT, INOUT Screen_ID INT, Name VARCHAR(100), Language_Key VARCHAR(100), Has_Burden_Point BOOLEAN, Has_Impact_Point BOOLEAN, Display_Order INT, Display_Level INT, Parent_Screen_ID INT, Is_Top_Level_Required BOOLEAN, INOUT Transaction_ID INT)
 BEGIN
     IF NOT EXISTS (SELECT 1 FROM ModelScreen1024 t WHERE t.Screen_ID = Screen_ID) THEN
-        INSERT INTO ModelScreen1024 (Screen_ID, Name, Language_Key, Has_Burden_Point, Has_Impact_Point, Display_Order, Display_Level, Parent_Screen_ID, Is_Top_Level_Required, Transaction_ID, Date_Added, Updated_By) VALUES (Screen_ID, Name, Language_Key, Has_Burden_Point, Has_Impact_Point, Display_Order, Display_Level, Parent_Screen_ID, Is_Top_Level_Required, 1, NOW(), Auth_User_ID);
-        SET Transaction_ID = 1;
+        INSERT INTO ModelScreen1024 (Screen_ID, Name, Language_Key, Has_Burden_Point, Has_Impact_Point, Display_Order, Display_Level, Parent_Screen_ID, Is_Top_Level_Required, Transaction_ID, Date_Added, Updated_By) VALUES (NULLIF(Screen_ID, 0), Name, Language_Key, Has_Burden_Point, Has_Impact_Point, Display_Order, Display_Level, Parent_Screen_ID, Is_Top_Level_Required, 1, NOW(), Auth_User_ID);
+        SET Screen_ID = IFNULL(NULLIF(Screen_ID, 0), LAST_INSERT_ID()), Transaction_ID = 1;
     ELSE
         UPDATE ModelScreen1024 t SET t.Name = Name, t.Language_Key = Language_Key, t.Has_Burden_Point = Has_Burden_Point, t.Has_Impact_Point = Has_Impact_Point, t.Display_Order = Display_Order, t.Display_Level = Display_Level, t.Parent_Screen_ID = Parent_Screen_ID, t.Is_Top_Level_Required = Is_Top_Level_Required, t.Transaction_ID = t.Transaction_ID + 1, t.Date_Modified = NOW(), t.Updated_By = Auth_User_ID
             WHERE t.Screen_ID = Screen_ID AND t.Transaction_ID = Transaction_ID;

@@ -34,7 +34,7 @@ namespace Project1024.Data.DataAccess.Generated
 				//Build and Append Parameters for the sproc
 				#region Parameters
 				cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
-				cmd.Parameters.Add(CDataCommon.CreateParameter("@AccountStatus_ID", AccountStatus1024.AccountStatusID, SqlDbType.Int));
+				cmd.Parameters.Add(CDataCommon.CreateParameter("@AccountStatus_ID", AccountStatus1024.AccountStatusID, SqlDbType.Int, ParameterDirection.InputOutput));
 				cmd.Parameters.Add(CDataCommon.CreateParameter("@Name", AccountStatus1024.Name, SqlDbType.VarChar));
 				cmd.Parameters.Add(CDataCommon.CreateParameter("@Display_Order", AccountStatus1024.DisplayOrder, SqlDbType.Int));
 				cmd.Parameters.Add(CDataCommon.CreateParameter("@Transaction_ID", AccountStatus1024.TransactionID, SqlDbType.Int, ParameterDirection.InputOutput));

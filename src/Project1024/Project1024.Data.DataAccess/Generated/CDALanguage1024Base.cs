@@ -20,7 +20,7 @@ namespace Project1024.Data.DataAccess.Generated
 			{
 				SqlCommand cmd = CDataCommon.GetNewCommand("gsp_Language1024_Save", cnnTx);
 				cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
-				cmd.Parameters.Add(CDataCommon.CreateParameter("@Language_ID", Language1024.LanguageID, SqlDbType.Int));
+				cmd.Parameters.Add(CDataCommon.CreateParameter("@Language_ID", Language1024.LanguageID, SqlDbType.Int, ParameterDirection.InputOutput));
 				cmd.Parameters.Add(CDataCommon.CreateParameter("@Name", Language1024.Name, SqlDbType.VarChar));
 				cmd.Parameters.Add(CDataCommon.CreateParameter("@Code", Language1024.Code, SqlDbType.VarChar));
 				cmd.Parameters.Add(CDataCommon.CreateParameter("@Display_Order", Language1024.DisplayOrder, SqlDbType.Int));

@@ -20,7 +20,7 @@ namespace Project1024.Data.DataAccess.Generated
 				SqlCommand cmd = CDataCommon.GetNewCommand("gsp_ModelScreen1024_Save", cnnTx);
 				
 				cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));				
-				cmd.Parameters.Add(CDataCommon.CreateParameter("@Screen_ID", ModelScreen1024.ScreenID, SqlDbType.Int));				
+				cmd.Parameters.Add(CDataCommon.CreateParameter("@Screen_ID", ModelScreen1024.ScreenID, SqlDbType.Int, ParameterDirection.InputOutput));				
 				cmd.Parameters.Add(CDataCommon.CreateParameter("@Name", ModelScreen1024.Name, SqlDbType.VarChar));				
 				cmd.Parameters.Add(CDataCommon.CreateParameter("@Language_Key", ModelScreen1024.LanguageKey, SqlDbType.VarChar));				
 				cmd.Parameters.Add(CDataCommon.CreateParameter("@Has_Burden_Point", ModelScreen1024.HasBurdenPoint, SqlDbType.Bit));				
