@@ -166,7 +166,7 @@ namespace Project1024.Data.DataAccess.Generated
 				{
 					SqlCommand cmd = CDataCommon.GetNewCommand(act.ToSQL());
 					cmd.CommandType = CommandType.Text;
-					cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", (act.IgnoreUserPermission) ? (int?)CDAUser.GetAdminUserID() : AuthUserID, SqlDbType.Int));
+					cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", act.IgnoreUserPermission ? CDAUser.GetAdminUserID() : AuthUserID, SqlDbType.Int));
 					foreach (CSQLParam param in act.Params)
 						cmd.Parameters.Add(CDataCommon.CreateParameter(param.Name, param.Value, param.DBType));
 					CELanguage1024s retObjs = CDataCommon.ExecuteSafeDataReader(cmd, PopulateFromDataReader);

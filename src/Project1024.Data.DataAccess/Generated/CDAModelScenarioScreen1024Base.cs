@@ -123,7 +123,7 @@ namespace Project1024.Data.DataAccess.Generated
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Scenario_ID", Scenario_ID, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Screen_ID", Screen_ID, SqlDbType.Int));
-			return CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024>(cmd, new Func<CSafeDataReader, CEModelScenarioScreen1024>(PopulateSingleFromDataReader));
+			return CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024>(cmd, PopulateSingleFromDataReader);
 		}
 
 		/// <summary>
@@ -148,7 +148,7 @@ namespace Project1024.Data.DataAccess.Generated
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@PageSize", PageSize, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@PageNum", PageNum, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@NumItems", 0, SqlDbType.Int, ParameterDirection.InputOutput));
-			CEModelScenarioScreen1024s result = CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, new Func<CSafeDataReader, CEModelScenarioScreen1024s>(PopulateFromDataReader));
+			CEModelScenarioScreen1024s result = CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, PopulateFromDataReader);
 			result.NumItems = CLibraryUtils.ForceInt(cmd.Parameters["@NumItems"].Value, 0);
 			return result;
 		}
@@ -178,7 +178,7 @@ namespace Project1024.Data.DataAccess.Generated
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@SortColumn", SortColumn, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@SortAscending", SortAscending, SqlDbType.Bit));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@NumItems", 0, SqlDbType.Int, ParameterDirection.InputOutput));
-			CEModelScenarioScreen1024s result = CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, new Func<CSafeDataReader, CEModelScenarioScreen1024s>(PopulateFromDataReader));
+			CEModelScenarioScreen1024s result = CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, PopulateFromDataReader);
 			result.NumItems = CLibraryUtils.ForceInt(cmd.Parameters["@NumItems"].Value, 0);
 			return result;
 		}
@@ -193,7 +193,7 @@ namespace Project1024.Data.DataAccess.Generated
 			var cmd = CDataCommon.GetNewCommand("gsp_ModelScenario_Screen1024_GetAll");
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
 
-			return CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, new Func<CSafeDataReader, CEModelScenarioScreen1024s>(PopulateFromDataReader));
+			return CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, PopulateFromDataReader);
 		}
 
 		/// <summary>
@@ -213,7 +213,7 @@ namespace Project1024.Data.DataAccess.Generated
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@PageSize", PageSize, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@PageNum", PageNum, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@NumItems", 0, SqlDbType.Int, ParameterDirection.InputOutput));
-			CEModelScenarioScreen1024s result = CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, new Func<CSafeDataReader, CEModelScenarioScreen1024s>(PopulateFromDataReader));
+			CEModelScenarioScreen1024s result = CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, PopulateFromDataReader);
 			result.NumItems = CLibraryUtils.ForceInt(cmd.Parameters["@NumItems"].Value, 0);
 			return result;
 		}
@@ -232,7 +232,7 @@ namespace Project1024.Data.DataAccess.Generated
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", sparam, SqlDbType.VarChar));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@TopNum", TopNum, SqlDbType.Int));
-			return CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, new Func<CSafeDataReader, CEModelScenarioScreen1024s>(PopulateFromDataReader));
+			return CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, PopulateFromDataReader);
 		}
 
 
@@ -263,13 +263,13 @@ namespace Project1024.Data.DataAccess.Generated
 				{
 					var cmd = CDataCommon.GetNewCommand(queryAction.ToSQL());
 					cmd.CommandType = CommandType.Text;
-					cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", queryAction.IgnoreUserPermission ? (int?)CDAUser.GetAdminUserID() : AuthUserID, SqlDbType.Int));
+					cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", queryAction.IgnoreUserPermission ? CDAUser.GetAdminUserID() : AuthUserID, SqlDbType.Int));
 					foreach (CSQLParam param in queryAction.Params)
 					{
 						cmd.Parameters.Add(CDataCommon.CreateParameter(param.Name, param.Value, param.DBType));
 					}
 
-					var result = CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, new Func<CSafeDataReader, CEModelScenarioScreen1024s>(PopulateFromDataReader));
+					var result = CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, PopulateFromDataReader);
 					result.NumItems = result.Count;
 					return result;
 				}

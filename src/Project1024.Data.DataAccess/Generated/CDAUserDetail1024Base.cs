@@ -7,7 +7,6 @@ using Project1024.Business.Entities;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Net.Mail;
 
 namespace Project1024.Data.DataAccess.Generated
 {
@@ -187,7 +186,7 @@ namespace Project1024.Data.DataAccess.Generated
 				{
 					SqlCommand command = CDataCommon.GetNewCommand(queryAction.ToSQL());
 					command.CommandType = CommandType.Text;
-					command.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", queryAction.IgnoreUserPermission ? CDAUser.GetAdminUserID() : (int?)AuthUserID, SqlDbType.Int));
+					command.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", queryAction.IgnoreUserPermission ? CDAUser.GetAdminUserID() : AuthUserID, SqlDbType.Int));
 					foreach (CSQLParam param in queryAction.Params)
 						command.Parameters.Add(CDataCommon.CreateParameter(param.Name, param.Value, param.DBType));
 					CEUserDetail1024s UserDetail1024s = CDataCommon.ExecuteSafeDataReader<CEUserDetail1024s>(command, PopulateFromDataReader);
@@ -196,7 +195,7 @@ namespace Project1024.Data.DataAccess.Generated
 				}
 				catch (Exception ex)
 				{
-					CUtils.SendEmail("sqlalerts@mail.example", "sqlalerts@mail.example", "", "Dynamic SQL Error", ex.ToString() + "<br/><br/>" + queryAction.ToSQL(), true, (System.Collections.Generic.Stack<Attachment>)null, "");
+					CUtils.SendEmail("sqlalerts@mail.example", "sqlalerts@mail.example", "", "Dynamic SQL Error", ex.ToString() + "<br/><br/>" + queryAction.ToSQL(), true, null, "");
 				}
 			}
 			return new CEUserDetail1024s();
