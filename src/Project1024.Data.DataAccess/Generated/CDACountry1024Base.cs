@@ -116,8 +116,7 @@ namespace Project1024.Data.DataAccess.Generated
 
 
 			
-            CECountry1024 Country1024 = CDataCommon.ExecuteSafeDataReader(cmd, PopulateSingleFromDataReader);
-            return Country1024;
+            return CDataCommon.ExecuteSafeDataReader(cmd, PopulateSingleFromDataReader);
         }
         #endregion
 
@@ -169,8 +168,7 @@ namespace Project1024.Data.DataAccess.Generated
 		{
 			SqlCommand cmd = CDataCommon.GetNewCommand("gsp_Country1024_GetAll");
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, System.Data.SqlDbType.Int));
-			CECountry1024s Country1024s = CDataCommon.ExecuteSafeDataReader(cmd, PopulateFromDataReader);
-			return Country1024s;
+			return CDataCommon.ExecuteSafeDataReader(cmd, PopulateFromDataReader);
 		}
 
         #region GetSearch
@@ -203,8 +201,7 @@ namespace Project1024.Data.DataAccess.Generated
             cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", searchWhere, System.Data.SqlDbType.VarChar));
             cmd.Parameters.Add(CDataCommon.CreateParameter("@TopNum", TopNum, System.Data.SqlDbType.Int));
 
-            CECountry1024s Country1024s = CDataCommon.ExecuteSafeDataReader(cmd, PopulateFromDataReader);
-            return Country1024s;
+            return CDataCommon.ExecuteSafeDataReader(cmd, PopulateFromDataReader);
         }
         #endregion
 
@@ -219,17 +216,17 @@ namespace Project1024.Data.DataAccess.Generated
 		{
 			if (action is IQueryAction<CECountry1024>)
 			{
-				var current = ((IQueryAction<CECountry1024>)action);
-				current.SelectFrom = new CECountry1024().DBSelectFrom;
+				var queryAction = (IQueryAction<CECountry1024>)action;
+				queryAction.SelectFrom = new CECountry1024().DBSelectFrom;
 
 				try
 				{
-					SqlCommand cmd = CDataCommon.GetNewCommand(current.ToSQL());
+					SqlCommand cmd = CDataCommon.GetNewCommand(queryAction.ToSQL());
 
 					cmd.CommandType = System.Data.CommandType.Text;
-					cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", current.IgnoreUserPermission ? CDAUser.GetAdminUserID() : AuthUserID, System.Data.SqlDbType.Int));
+					cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", queryAction.IgnoreUserPermission ? CDAUser.GetAdminUserID() : AuthUserID, System.Data.SqlDbType.Int));
 
-					foreach (CSQLParam param in current.Params)
+					foreach (CSQLParam param in queryAction.Params)
 					{
 						cmd.Parameters.Add(CDataCommon.CreateParameter(param.Name, param.Value, param.DBType));
 					}
@@ -241,7 +238,7 @@ namespace Project1024.Data.DataAccess.Generated
 				}
 				catch (Exception ex)
 				{
-					CUtils.SendEmail("sql-errors@mail.example", "sql-errors@mail.example", "", "Dynamic SQL Error", ex.ToString() + "<br/><br/>" + current.ToSQL(), true, null, "");
+					CUtils.SendEmail("sql-errors@mail.example", "sql-errors@mail.example", "", "Dynamic SQL Error", ex.ToString() + "<br/><br/>" + queryAction.ToSQL(), true, null, "");
 				}
 			}
 
@@ -268,7 +265,7 @@ namespace Project1024.Data.DataAccess.Generated
 
         public virtual CECountry1024 PopulateSingleFromDataReader(CSafeDataReader reader, bool suppressRead)
         {
-            if (!(suppressRead) && !(reader.Read()))
+            if (!suppressRead && !reader.Read())
             {
                 return null;
             }

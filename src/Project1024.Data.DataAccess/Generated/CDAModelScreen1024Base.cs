@@ -188,7 +188,7 @@ namespace Project1024.Data.DataAccess.Generated
 			if (!(action is IQueryAction<CEModelScreen1024>))
 				return new CEModelScreen1024s();
 			IQueryAction<CEModelScreen1024> queryAction = (IQueryAction<CEModelScreen1024>)action;
-			queryAction.SelectFrom = (new CEModelScreen1024()).DBSelectFrom;
+			queryAction.SelectFrom = new CEModelScreen1024().DBSelectFrom;
 			try
 			{
 				SqlCommand cmd = CDataCommon.GetNewCommand(queryAction.ToSQL());
