@@ -144,13 +144,13 @@ namespace Project1024.Data.DataAccess.Generated
 
 		public virtual CECountry1024s GetSearchByForeignKey(int AuthUserID, int Currency_ID, int? Language_ID, string Keyword, int PageSize, int PageNum, enColCountry1024 SortColumn, bool SortAscending)
         {
-            string searchWhere = CUtils.ParseSQLSearchText(Keyword);
+            string parsedKeyword = CUtils.ParseSQLSearchText(Keyword);
       
 			SqlCommand cmd = CDataCommon.GetNewCommand("gsp_Country1024_GetSearchByForeignKey");
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, System.Data.SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Currency_ID", Currency_ID, System.Data.SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Language_ID", Language_ID, System.Data.SqlDbType.Int));
-			cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", searchWhere, System.Data.SqlDbType.VarChar));
+			cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", parsedKeyword, System.Data.SqlDbType.VarChar));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@PageSize", PageSize, System.Data.SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@PageNum", PageNum, System.Data.SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@SortColumn", SortColumn, System.Data.SqlDbType.Int));
@@ -174,11 +174,11 @@ namespace Project1024.Data.DataAccess.Generated
         #region GetSearch
         public virtual CECountry1024s GetSearch(int AuthUserID, string Keyword, int PageSize, int PageNum)
         {
-            string searchWhere = CUtils.ParseSQLSearchText(Keyword);
+            string parsedKeyword = CUtils.ParseSQLSearchText(Keyword);
 
             SqlCommand cmd = CDataCommon.GetNewCommand("gsp_Country1024_GetSearch");
             cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, System.Data.SqlDbType.Int));
-            cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", searchWhere, System.Data.SqlDbType.VarChar));
+            cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", parsedKeyword, System.Data.SqlDbType.VarChar));
             cmd.Parameters.Add(CDataCommon.CreateParameter("@PageSize", PageSize, System.Data.SqlDbType.Int));
             cmd.Parameters.Add(CDataCommon.CreateParameter("@PageNum", PageNum, System.Data.SqlDbType.Int));
             cmd.Parameters.Add(CDataCommon.CreateParameter("@NumItems", 0, System.Data.SqlDbType.Int, ParameterDirection.InputOutput));
@@ -194,11 +194,11 @@ namespace Project1024.Data.DataAccess.Generated
 
         public virtual CECountry1024s GetSearchTop(int AuthUserID, string Keyword, int TopNum)
         {
-            string searchWhere = CUtils.ParseSQLSearchText(Keyword);
+            string parsedKeyword = CUtils.ParseSQLSearchText(Keyword);
 
             SqlCommand cmd = CDataCommon.GetNewCommand("gsp_Country1024_GetSearchTop");
             cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, System.Data.SqlDbType.Int));
-            cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", searchWhere, System.Data.SqlDbType.VarChar));
+            cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", parsedKeyword, System.Data.SqlDbType.VarChar));
             cmd.Parameters.Add(CDataCommon.CreateParameter("@TopNum", TopNum, System.Data.SqlDbType.Int));
 
             return CDataCommon.ExecuteSafeDataReader(cmd, PopulateFromDataReader);

@@ -101,7 +101,8 @@ namespace Project1024.Data.DataAccess.Generated
         public virtual CECurrency1024 GetByPrimaryKey(int AuthUserID, int Currency_ID)
         {
             SqlCommand cmd = CDataCommon.GetNewCommand("gsp_Currency1024_GetByPrimaryKey");
-            cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));cmd.Parameters.Add(CDataCommon.CreateParameter("@Currency_ID", Currency_ID, SqlDbType.Int));
+            cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
+            cmd.Parameters.Add(CDataCommon.CreateParameter("@Currency_ID", Currency_ID, SqlDbType.Int));
             return CDataCommon.ExecuteSafeDataReader<CECurrency1024>(cmd, PopulateSingleFromDataReader);
         }
 
@@ -142,7 +143,8 @@ namespace Project1024.Data.DataAccess.Generated
         public virtual CECurrency1024s GetAll(int AuthUserID)
         {
             SqlCommand cmd = CDataCommon.GetNewCommand("gsp_Currency1024_GetAll");
-            cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));			return CDataCommon.ExecuteSafeDataReader<CECurrency1024s>(cmd, PopulateFromDataReader);
+            cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
+            return CDataCommon.ExecuteSafeDataReader<CECurrency1024s>(cmd, PopulateFromDataReader);
         }
 
         public virtual CECurrency1024s GetSearch(int AuthUserID, string Keyword, int PageSize, int PageNum)
@@ -227,8 +229,14 @@ namespace Project1024.Data.DataAccess.Generated
             {
                 return null;
             }
-            CECurrency1024 o = new CECurrency1024Ext();
-			o.CurrencyID = (int)reader["Currency_ID"];o.Name = (string)reader["Name"];			o.TransactionID = (int?)reader["Transaction_ID"];			o.DateAdded = (DateTime?)reader["Date_Added"];			o.DateModified = (DateTime?)reader["Date_Modified"];			o.UpdatedBy = (int?)reader["Updated_By"];			return o;
+            CECurrency1024 Currency1024 = new CECurrency1024Ext();
+            Currency1024.CurrencyID = (int)reader["Currency_ID"];
+            Currency1024.Name = (string)reader["Name"];
+            Currency1024.TransactionID = (int?)reader["Transaction_ID"];
+            Currency1024.DateAdded = (DateTime?)reader["Date_Added"];
+            Currency1024.DateModified = (DateTime?)reader["Date_Modified"];
+            Currency1024.UpdatedBy = (int?)reader["Updated_By"];
+            return Currency1024;
         }
 
         public virtual CECurrency1024s PopulateFromDataReader(CSafeDataReader reader)
@@ -238,12 +246,12 @@ namespace Project1024.Data.DataAccess.Generated
                   return new CECurrency1024s();
                }
 
-            CECurrency1024s o1024s = new CECurrency1024s();
+            CECurrency1024s Currency1024s = new CECurrency1024s();
             while (reader.Read())
             {
-                o1024s.Add(PopulateSingleFromDataReader(reader,true));
+                Currency1024s.Add(PopulateSingleFromDataReader(reader,true));
             }
-            return o1024s;
+            return Currency1024s;
         }
     }
 }

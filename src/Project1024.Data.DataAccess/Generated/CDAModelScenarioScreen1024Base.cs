@@ -167,12 +167,12 @@ namespace Project1024.Data.DataAccess.Generated
 		/// <returns>List of Project1024.Business.Entities.CEModelScenarioScreen1024 entity from the database</returns>
 		public virtual CEModelScenarioScreen1024s GetSearchByForeignKey(int AuthUserID, int Scenario_ID, int Screen_ID, string Keyword, int PageSize, int PageNum, enColModelScenarioScreen1024 SortColumn, bool SortAscending)
 		{
-			string sparam = CUtils.ParseSQLSearchText(Keyword);
+			string parsedKeyword = CUtils.ParseSQLSearchText(Keyword);
 			var cmd = CDataCommon.GetNewCommand("gsp_ModelScenario_Screen1024_GetSearchByForeignKey");
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Scenario_ID", Scenario_ID, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Screen_ID", Screen_ID, SqlDbType.Int));
-			cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", sparam, SqlDbType.VarChar));
+			cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", parsedKeyword, SqlDbType.VarChar));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@PageSize", PageSize, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@PageNum", PageNum, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@SortColumn", SortColumn, SqlDbType.Int));
@@ -206,10 +206,10 @@ namespace Project1024.Data.DataAccess.Generated
 		/// <returns>List of Project1024.Business.Entities.CEModelScenarioScreen1024 entity from the database</returns>
 		public virtual CEModelScenarioScreen1024s GetSearch(int AuthUserID, string Keyword, int PageSize, int PageNum)
 		{
-			string sparam = CUtils.ParseSQLSearchText(Keyword);
+			string parsedKeyword = CUtils.ParseSQLSearchText(Keyword);
 			var cmd = CDataCommon.GetNewCommand("gsp_ModelScenario_Screen1024_GetSearch");
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
-			cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", sparam, SqlDbType.VarChar));
+			cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", parsedKeyword, SqlDbType.VarChar));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@PageSize", PageSize, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@PageNum", PageNum, SqlDbType.Int));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@NumItems", 0, SqlDbType.Int, ParameterDirection.InputOutput));
@@ -227,10 +227,10 @@ namespace Project1024.Data.DataAccess.Generated
 		/// <returns>List of Project1024.Business.Entities.CEModelScenarioScreen1024 entity from the database</returns>
 		public virtual CEModelScenarioScreen1024s GetSearchTop(int AuthUserID, string Keyword, int TopNum)
 		{
-			string sparam = CUtils.ParseSQLSearchText(Keyword);
+			string parsedKeyword = CUtils.ParseSQLSearchText(Keyword);
 			var cmd = CDataCommon.GetNewCommand("gsp_ModelScenario_Screen1024_GetSearchTop");
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
-			cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", sparam, SqlDbType.VarChar));
+			cmd.Parameters.Add(CDataCommon.CreateParameter("@Keyword", parsedKeyword, SqlDbType.VarChar));
 			cmd.Parameters.Add(CDataCommon.CreateParameter("@TopNum", TopNum, SqlDbType.Int));
 			return CDataCommon.ExecuteSafeDataReader<CEModelScenarioScreen1024s>(cmd, PopulateFromDataReader);
 		}

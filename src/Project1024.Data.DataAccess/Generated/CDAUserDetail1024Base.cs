@@ -122,14 +122,14 @@ namespace Project1024.Data.DataAccess.Generated
 
 		public virtual CEUserDetail1024s GetSearchByForeignKey( int AuthUserID, int User_ID, int? AccountStatus_ID, int? Country_ID, int? Language_ID, string Keyword, int PageSize, int PageNum, enColUserDetail1024 SortColumn, bool SortAscending)
 		{
-			string keyword = CUtils.ParseSQLSearchText(Keyword);
+			string parsedKeyword = CUtils.ParseSQLSearchText(Keyword);
 			SqlCommand command = CDataCommon.GetNewCommand("gsp_User_Detail1024_GetSearchByForeignKey");
 			command.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
 			command.Parameters.Add(CDataCommon.CreateParameter("@User_ID", User_ID, SqlDbType.Int));
 			command.Parameters.Add(CDataCommon.CreateParameter("@AccountStatus_ID", AccountStatus_ID, SqlDbType.Int));
 			command.Parameters.Add(CDataCommon.CreateParameter("@Country_ID", Country_ID, SqlDbType.Int));
 			command.Parameters.Add(CDataCommon.CreateParameter("@Language_ID", Language_ID, SqlDbType.Int));
-			command.Parameters.Add(CDataCommon.CreateParameter("@Keyword", keyword, SqlDbType.VarChar));
+			command.Parameters.Add(CDataCommon.CreateParameter("@Keyword", parsedKeyword, SqlDbType.VarChar));
 			command.Parameters.Add(CDataCommon.CreateParameter("@PageSize", PageSize, SqlDbType.Int));
 			command.Parameters.Add(CDataCommon.CreateParameter("@PageNum", PageNum, SqlDbType.Int));
 			command.Parameters.Add(CDataCommon.CreateParameter("@SortColumn", SortColumn, SqlDbType.Int));
@@ -149,10 +149,10 @@ namespace Project1024.Data.DataAccess.Generated
 
 		public virtual CEUserDetail1024s GetSearch(int AuthUserID, string Keyword, int PageSize, int PageNum)
 		{
-			string keyword = CUtils.ParseSQLSearchText(Keyword);
+			string parsedKeyword = CUtils.ParseSQLSearchText(Keyword);
 			SqlCommand command = CDataCommon.GetNewCommand("gsp_User_Detail1024_GetSearch");
 			command.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
-			command.Parameters.Add(CDataCommon.CreateParameter("@Keyword", keyword, SqlDbType.VarChar));
+			command.Parameters.Add(CDataCommon.CreateParameter("@Keyword", parsedKeyword, SqlDbType.VarChar));
 			command.Parameters.Add(CDataCommon.CreateParameter("@PageSize", PageSize, SqlDbType.Int));
 			command.Parameters.Add(CDataCommon.CreateParameter("@PageNum", PageNum, SqlDbType.Int));
 			command.Parameters.Add(CDataCommon.CreateParameter("@NumItems", 0, SqlDbType.Int, ParameterDirection.InputOutput));
@@ -163,10 +163,10 @@ namespace Project1024.Data.DataAccess.Generated
 
 		public virtual CEUserDetail1024s GetSearchTop(int AuthUserID, string Keyword, int TopNum)
 		{
-			string keyword = CUtils.ParseSQLSearchText(Keyword);
+			string parsedKeyword = CUtils.ParseSQLSearchText(Keyword);
 			SqlCommand command = CDataCommon.GetNewCommand("gsp_User_Detail1024_GetSearchTop");
 			command.Parameters.Add(CDataCommon.CreateParameter("@Auth_User_ID", AuthUserID, SqlDbType.Int));
-			command.Parameters.Add(CDataCommon.CreateParameter("@Keyword", keyword, SqlDbType.VarChar));
+			command.Parameters.Add(CDataCommon.CreateParameter("@Keyword", parsedKeyword, SqlDbType.VarChar));
 			command.Parameters.Add(CDataCommon.CreateParameter("@TopNum", TopNum, SqlDbType.Int));
 			return CDataCommon.ExecuteSafeDataReader<CEUserDetail1024s>(command, PopulateFromDataReader);
 		}
